@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Forwards the tap to the application controller.
+/// </summary>
+public class DispButtonAreaButton : MonoBehaviour {
+
+	public void OnDispButtonAreaButton() {
+		GameObject.FindWithTag ("ApplicationController").SendMessage ("DispButtonArea");
+	}
+}

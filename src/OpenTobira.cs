@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it keeps no state and does nothing.
+/// </summary>
+public class OpenTobira : MonoBehaviour 
+{
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty placeholder component with no behaviour.
+/// </summary>
+public class SampleAnswerDial : MonoBehaviour
+{
+
+}

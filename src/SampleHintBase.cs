@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty base type, declared so hint components can share a common type.
+/// </summary>
+public class SampleHintBase : MonoBehaviour {
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+
+public class Screen126 : ScreenController {
+
+/// <summary>
+/// Opens the lid of box 4 once the move into this view is done.
+/// </summary>
+protected override void MoveEndProc(){
+		base.MoveEndProc();
+		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
+		GrpTana9masuObj.SendMessage("OpenShikakeHako4Futa");
+	}
+}

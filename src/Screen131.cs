@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Screen131 : ScreenController {
+
+/// <summary>
+/// Opens the lid of box 5 once the move into this view is done.
+/// </summary>
+protected override void MoveEndProc(){
+		base.MoveEndProc();
+		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
+		GrpTana9masuObj.SendMessage("OpenShikakeHako5Futa");
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using DG.Tweening;
+
+/// <summary>
+/// Pass-through screen that leads on to 637 as soon as it is reached.
+/// </summary>
+public class Screen636 : ScreenController {
+
+	protected override void MoveEndProc() {
+		base.MoveEndProc();
+
+		GameObject.FindWithTag( "PanelWall" ).SendMessage( "OnScreenButton", 637 );
+	}
+
+}

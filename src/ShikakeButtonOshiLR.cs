@@ -1,0 +1,11 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Empty component; it keeps no state and does nothing.
+/// </summary>
+public class ShikakeButtonOshiLR : MonoBehaviour {
+
+
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it keeps no state and does nothing.
+/// </summary>
+public class ShikakeJyogeSwitch : MonoBehaviour 
+{
+}

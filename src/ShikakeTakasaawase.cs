@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it keeps no state and does nothing.
+/// </summary>
+public class ShikakeTakasaawase : MonoBehaviour {
+}
