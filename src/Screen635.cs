@@ -20,8 +20,8 @@ public class Screen635 : MonoBehaviour {
 		// A double offering is turned into a single one; a single one is used up. With neither
 		// selected nothing happens and no flag is saved.
 		if( ApplicationController.itemInfo[Const.Item.ABURAAGE2] == Const.ItemInfo.SELECT_ITEM ) {
-			ChangeItemInfo info = new ChangeItemInfo( Const.Item.ABURAAGE2, Const.Item.ABURAAGE1 );
-			GameObject.FindWithTag( "ItemController" ).SendMessage( "ChangeItem", info );
+			ChangeItemInfo changeInfo = new ChangeItemInfo( Const.Item.ABURAAGE2, Const.Item.ABURAAGE1 );
+			GameObject.FindWithTag( "ItemController" ).SendMessage( "ChangeItem", changeInfo );
 		}
 		else if( ApplicationController.itemInfo[Const.Item.ABURAAGE1] == Const.ItemInfo.SELECT_ITEM ) {
 			GameObject.FindWithTag( "ItemController" ).SendMessage( "DeleteItem", Const.Item.ABURAAGE1 );
