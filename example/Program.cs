@@ -1,6 +1,117 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// The start: launches the game as the engine would, then reads typed commands, one a line:
+/// "target Method [argument]" (a tap or a message), "wait seconds", "state", "quit".
+/// </summary>
 public static class Program
 {
 	public static void Main(string[] args)
 	{
+		Scenes.Launch();
+		Engine.RunFrame(1f / 60f);
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			line = line.Trim();
+			if (line == "" || line.StartsWith("#")) continue;
+			Console.WriteLine("> " + line);
+			if (line == "quit") break;
+			Console.Write(Run(line));
+		}
+		Engine.Quit();
+	}
+
+	/// <summary>Carries out one typed command and returns what it prints beyond the logs.</summary>
+	public static string Run(string line)
+	{
+		string[] words = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+		if (words[0] == "state") return State();
+		if (words[0] == "wait")
+		{
+			Engine.Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
+			return "";
+		}
+		if (words.Length < 2) return "usage: <target> <Method> [argument] | wait <seconds> | state | quit\n";
+		GameObject target = Find(words[0]);
+		if (target == null) return "no active object or tag '" + words[0] + "'\n";
+		if (words.Length > 2) target.SendMessage(words[1], Argument(words[2]));
+		else target.SendMessage(words[1]);
+		// A tap lands within a frame.
+		Engine.RunFrame(1f / 60f);
+		return "";
+	}
+
+	// A tag, else an object's path or name among the active objects.
+	public static GameObject Find(string name)
+	{
+		GameObject go = GameObject.FindWithTag(name) ?? GameObject.Find(name);
+		if (go != null) return go;
+		return UnityEngine.Object.FindObjectsOfType<Transform>()
+			.Select(t => t.gameObject)
+			.FirstOrDefault(g => g.name == name || Path(g).EndsWith("/" + name));
+	}
+
+	static string Path(GameObject go)
+	{
+		return go.transform.parent == null ? go.name : Path(go.transform.parent.gameObject) + "/" + go.name;
+	}
+
+	static object Argument(string text)
+	{
+		int i;
+		float f;
+		bool b;
+		if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) return i;
+		if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out f)) return f;
+		if (bool.TryParse(text, out b)) return b;
+		return text;
+	}
+
+	static string List(Func<int, bool> pick, int count)
+	{
+		string s = string.Join(" ", Enumerable.Range(0, count).Where(pick));
+		return s == "" ? "-" : s;
+	}
+
+	static string Effects()
+	{
+		string s = string.Join(" ", PathologicalGames.PoolManager.Pools["Effect"].transform.Cast<Transform>()
+			.Where(t => t.gameObject.activeSelf).Select(t => t.name));
+		return s == "" ? "-" : s;
+	}
+
+	/// <summary>One short block: where the player is, what is held, the settings, the screens.</summary>
+	public static string State()
+	{
+		int[] items = ApplicationController.itemInfo;
+		UIController ui = GameObject.FindWithTag("UIController").GetComponent<UIController>();
+		AudioMixerController mixer = GameObject.FindWithTag("AudioMixerController").GetComponent<AudioMixerController>();
+		Camera cam = Camera.main;
+		string volumes = string.Join(" ", new[] { "masterVol", "MusicVolume", "EffectVolume" }.Select(k =>
+		{
+			float v;
+			return k + "=" + (mixer.m_MasterMixer.GetFloat(k, out v) ? v.ToString("0.#", CultureInfo.InvariantCulture) : "default");
+		}));
+		string boards = string.Join(" ", new[] { ui.canvasParent, ui.itemCanvasParent }
+			.SelectMany(p => p.Cast<Transform>()).Where(c => c.gameObject.activeSelf).Select(c => c.name));
+		string shown = string.Join(" ", new[] { ui.m_TitleUIObj, ui.m_GameObj, ui.m_ClearObj }.Where(g => g.activeSelf).Select(g => g.name));
+		return "view: " + ApplicationController.nowScreenNo + " (before " + ApplicationController.beforeScreenNo + ")\n"
+			+ "slots: " + string.Join(" ", ApplicationController.itemTBL) + "\n"
+			+ "items held: " + List(i => items[i] == Const.ItemInfo.GET_ITEM, items.Length)
+			+ "; selected: " + List(i => items[i] == Const.ItemInfo.SELECT_ITEM, items.Length)
+			+ "; zoomed: " + List(i => items[i] == Const.ItemInfo.ZOOM_ITEM, items.Length) + "\n"
+			+ "events on: " + List(i => ApplicationController.eventInfo[i] == Const.EventInfo.ON, ApplicationController.eventInfo.Length) + "\n"
+			+ "language: " + ApplicationController.language + " (" + AutoLocalization.LocalizationData.Entity.language + ")"
+			+ "; sound: " + (ApplicationController.soundOn == Const.Sound.SOUND_ON ? "on" : "off")
+			+ "; music " + ApplicationController.musicVolume.ToString("0.##", CultureInfo.InvariantCulture)
+			+ "; effect " + ApplicationController.effectVolume.ToString("0.##", CultureInfo.InvariantCulture)
+			+ "; mixer " + volumes + "\n"
+			+ "shown: " + (shown == "" ? "-" : shown) + "; boards: " + (boards == "" ? "-" : boards) + "\n"
+			+ "effects: " + Effects() + "; room scene: " + (GameObject.FindWithTag("RoomController") == null ? "loading" : "loaded") + "\n"
+			+ "camera: " + cam.transform.localPosition + " rotation " + cam.transform.localEulerAngles + " fov " + cam.fieldOfView.ToString("0.##", CultureInfo.InvariantCulture) + "\n";
 	}
 }

@@ -364,6 +364,12 @@ namespace UnityEngine
 			return go;
 		}
 
+		/// <summary>The scene's root objects, active or not.</summary>
+		public static GameObject[] Roots()
+		{
+			return s_Objects.Where(go => go.transform.parent == null && !go.m_IsAsset).ToArray();
+		}
+
 		/// <summary>Runs one frame of the given length of simulated time.</summary>
 		public static void RunFrame(float seconds)
 		{
@@ -558,7 +564,7 @@ namespace UnityEngine
 				if (t.Assembly == typeof(Engine).Assembly && !(from is Transform)) { CopyEngineState(from, to, t, map); continue; }
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || f.IsInitOnly) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
 					if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map));
 				}

@@ -100,20 +100,18 @@ namespace UnityEngine
 		{
 			get
 			{
-				// Rotation matrix terms of R = Ry * Rx * Rz.
-				float m12 = 2f * (y * z - w * x);
-				float sx = Math.Max(-1f, Math.Min(1f, -m12));
-				float ex, ey, ez;
-				if (Math.Abs(sx) < 0.99999f)
+				// Rotation matrix terms of R = Ry * Rx * Rz, in double precision.
+				double m12 = 2.0 * (y * z - w * x), m02 = 2.0 * (x * z + w * y), m22 = 1.0 - 2.0 * (x * x + y * y);
+				double m10 = 2.0 * (x * y + w * z), m11 = 1.0 - 2.0 * (x * x + z * z);
+				float ex = (float)Math.Atan2(-m12, Math.Sqrt(m02 * m02 + m22 * m22)), ey, ez;
+				if (Math.Abs(m12) < 0.999999)
 				{
-					ex = (float)Math.Asin(sx);
-					ey = (float)Math.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y));
-					ez = (float)Math.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z));
+					ey = (float)Math.Atan2(m02, m22);
+					ez = (float)Math.Atan2(m10, m11);
 				}
 				else
 				{
-					ex = (float)Math.Asin(sx);
-					ey = (float)Math.Atan2(-2f * (x * z - w * y), 1f - 2f * (y * y + z * z));
+					ey = (float)Math.Atan2(-2.0 * (x * z - w * y), 1.0 - 2.0 * (y * y + z * z));
 					ez = 0f;
 				}
 				return new Vector3(Mathf.Repeat(ex * Mathf.Rad2Deg, 360f), Mathf.Repeat(ey * Mathf.Rad2Deg, 360f), Mathf.Repeat(ez * Mathf.Rad2Deg, 360f));

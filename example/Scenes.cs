@@ -1,0 +1,192 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using PathologicalGames;
+
+/// <summary>
+/// The engine's part for this game: the first scene, the "main" room scene, the prefabs and the
+/// Resources assets, built as blank placeholders that carry the game's own components. The start
+/// and the tests launch the game through Launch.
+/// </summary>
+public static partial class Scenes
+{
+	static readonly Assembly Game = typeof(ApplicationController).Assembly;
+	static readonly Dictionary<string, UnityEngine.Object> s_Assets = new Dictionary<string, UnityEngine.Object>();
+
+	/// <summary>Registers the scenes and the loader, builds the first scene and wakes it.</summary>
+	public static void Launch()
+	{
+		s_Assets.Clear();
+		SceneManager.Register("first", BuildFirst);
+		SceneManager.Register("main", BuildMain);
+		Resources.loader = Load;
+		SceneManager.LoadScene("first");
+	}
+
+	// Children that a class finds by path under its own object ("path" or "path|Component").
+	static readonly Dictionary<string, string[]> Parts = new Dictionary<string, string[]>
+	{
+		{ "LanguageButton", new[] { "Image" } },
+		{ "HowToPlayButton", new[] { "Image" } },
+		{ "BrarodexButton", new[] { "Image" } },
+		{ "BackButton", new[] { "Image|Image" } },
+		{ "RightButton", new[] { "Image|Image" } },
+		{ "HintRightButton", new[] { "RightImageObj/Image" } },
+		{ "HintBase", new[] { "HintRightButton/RightImageObj/Image", "HintLeftButton/LeftImageObj", "HintAnswerButton/AnswerImageObj", "HintCloseButton/CloseImage" } },
+		{ "AnswerBase", new[] { "HintRightButton/RightImageObj/Image", "HintLeftButton/LeftImageObj", "HintCloseButton/CloseImage" } },
+	};
+
+	// ---------------------------------------------------------------- building helpers
+
+	/// <summary>The object at a path of names under parent (or a root), made where missing.</summary>
+	public static GameObject Make(Transform parent, string path, params Type[] components)
+	{
+		GameObject go = null;
+		foreach (string name in path.Split('/'))
+		{
+			Transform found = parent == null ? null : parent.Find(name);
+			if (found == null)
+			{
+				bool rect = components.Contains(typeof(RectTransform));
+				go = rect ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
+				if (parent != null) go.transform.SetParent(parent, false);
+			}
+			else go = found.gameObject;
+			parent = go.transform;
+		}
+		foreach (Type t in components)
+			if (t != typeof(RectTransform) && go.GetComponent(t) == null) go.AddComponent(t);
+		return go;
+	}
+
+	public static T Add<T>(Transform parent, string path, string tag = null) where T : Component
+	{
+		GameObject go = Make(parent, path, typeof(T));
+		if (tag != null) go.tag = tag;
+		return go.GetComponent<T>();
+	}
+
+	/// <summary>A prefab: kept out of the scene, with its parts and fields filled.</summary>
+	public static GameObject Prefab(string name, params Type[] components)
+	{
+		GameObject go = Engine.Prefab(name);
+		foreach (Type t in components) go.AddComponent(t);
+		return go;
+	}
+
+	static Type GameType(string name)
+	{
+		return Game.GetType(name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name) ?? typeof(GameObject).Assembly.GetType("UnityEngine.UI." + name);
+	}
+
+	/// <summary>
+	/// Makes the children each of the game's components finds by path, then gives every
+	/// serialized reference field left empty a blank placeholder named after the field.
+	/// </summary>
+	public static void Fill(GameObject root)
+	{
+		foreach (Component c in Tree(root).SelectMany(go => go.GetComponents<Component>()).ToArray())
+		{
+			if (c.GetType().Assembly != Game) continue;
+			for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
+			{
+				string[] parts;
+				if (!Parts.TryGetValue(t.Name, out parts)) continue;
+				foreach (string part in parts)
+				{
+					string[] p = part.Split('|');
+					Make(c.transform, p[0], p.Skip(1).Select(GameType).ToArray());
+				}
+			}
+			FillFields(c, c.transform, "");
+		}
+	}
+
+	static IEnumerable<GameObject> Tree(GameObject root)
+	{
+		yield return root;
+		foreach (Transform child in root.transform)
+			foreach (GameObject go in Tree(child.gameObject)) yield return go;
+	}
+
+	static void FillFields(object target, Transform owner, string prefix)
+	{
+		for (Type t = target.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			{
+				if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute)) || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+				object v = f.GetValue(target);
+				Type ft = f.FieldType;
+				if (ft.IsArray && (typeof(UnityEngine.Object).IsAssignableFrom(ft.GetElementType()) || IsSerializedClass(ft.GetElementType())))
+				{
+					Array a = (Array)v ?? Array.CreateInstance(ft.GetElementType(), 0);
+					for (int i = 0; i < a.Length; i++)
+						if (a.GetValue(i) == null || a.GetValue(i) is UnityEngine.Object o && o == null)
+							a.SetValue(Placeholder(ft.GetElementType(), owner, prefix + f.Name + i), i);
+					f.SetValue(target, a);
+				}
+				else if (typeof(UnityEngine.Object).IsAssignableFrom(ft) && (v == null || (UnityEngine.Object)v == null))
+					f.SetValue(target, Placeholder(ft, owner, prefix + f.Name));
+				else if (ft.IsArray && v == null)
+					f.SetValue(target, Array.CreateInstance(ft.GetElementType(), 0));
+			}
+	}
+
+	static bool IsSerializedClass(Type t)
+	{
+		return t.IsClass && t.Assembly == Game && t.GetCustomAttribute<SerializableAttribute>() != null;
+	}
+
+	// A blank stand-in for a missing reference: a child object, or an asset named after the field.
+	static object Placeholder(Type type, Transform owner, string name)
+	{
+		if (IsSerializedClass(type))
+		{
+			object o = Activator.CreateInstance(type);
+			FillFields(o, owner, name + ".");
+			return o;
+		}
+		if (type == typeof(GameObject)) return Make(owner, name);
+		if (typeof(Component).IsAssignableFrom(type))
+		{
+			GameObject go = Make(owner, name, type);
+			return type == typeof(Transform) ? go.transform : go.GetComponent(type);
+		}
+		UnityEngine.Object asset = type == typeof(Texture2D) ? new Texture2D(1, 1) : (UnityEngine.Object)Activator.CreateInstance(type);
+		asset.name = name;
+		return asset;
+	}
+
+	// ---------------------------------------------------------------- Resources
+
+	static UnityEngine.Object Load(string path)
+	{
+		UnityEngine.Object asset;
+		if (s_Assets.TryGetValue(path, out asset)) return asset;
+		string name = path.Substring(path.IndexOf('/') + 1);
+		Type own = Game.GetType(name);
+		GameObject prefab = null;
+		if (path.StartsWith("Screen/"))
+		{
+			prefab = typeof(ScreenController).IsAssignableFrom(own) ? Prefab(name, own) : Prefab(name, typeof(ScreenController));
+			if (own != null && prefab.GetComponent(own) == null && typeof(Component).IsAssignableFrom(own)) prefab.AddComponent(own);
+		}
+		else if (path.StartsWith("Hint/") || path.StartsWith("Answer/"))
+		{
+			Type fallback = path.StartsWith("Hint/") ? typeof(HintBase) : typeof(AnswerBase);
+			prefab = Prefab(name, own != null && fallback.IsAssignableFrom(own) ? own : fallback);
+			Component page = prefab.GetComponent(fallback);
+			int[] screens = (int[])fallback.GetField("m_ScreenNo").GetValue(page);
+			for (int i = 1; i <= screens.Length; i++) Make(prefab.transform, "Page" + i);
+		}
+		else if (path == "Share/shareImage") asset = new Texture2D(1, 1) { name = "shareImage" };
+		if (prefab != null) { Fill(prefab); asset = prefab; }
+		if (asset != null) s_Assets[path] = asset;
+		return asset;
+	}
+}
