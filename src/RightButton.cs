@@ -9,11 +9,11 @@ public class RightButton : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Forwards the tap to the game controller.
+	/// Forwards the tap to the panel wall.
 	/// </summary>
 	public void OnRightButton() {
 
-		GameObject.FindWithTag ("GameController").SendMessage ("RightButtonProc");
+		GameObject.FindWithTag ("PanelWall").SendMessage ("RightButtonProc");
 	}
 
 	/// <summary>

@@ -1,0 +1,23 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The room scene of the start, behind the title until a game starts.
+public class RoomSceneTests
+{
+	[Fact]
+	public void NewGameSetsTheRoomUp()
+	{
+		World.Launch();
+		World.Do("StartButton OnStartButton");
+		World.Do("wait 4");
+
+		Assert.NotNull(World.Get<RoomController>("RoomController"));
+		// The room starts in the rain, with the candle lit.
+		Assert.Single(GameObject.FindGameObjectsWithTag("EFFRainStorm"));
+		Assert.Single(GameObject.FindGameObjectsWithTag("HeyaCandle"));
+		// Until the PanelWall and ItemController classes exist their messages find no receiver;
+		// drop this filter once they do.
+		Assert.Empty(World.Errors().Where(e => !(e.Contains("has no receiver") && (e.Contains("(PanelWall)") || e.Contains("(ItemController)")))));
+	}
+}
