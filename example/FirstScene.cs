@@ -24,6 +24,9 @@ public static partial class Scenes
 	{
 		ApplicationController app = Add<ApplicationController>(null, "ApplicationController", "ApplicationController");
 		app.setVersionNo = 1;
+		// The debug tools, shown in debug builds: the frame-rate and view readouts, the button-area toggle.
+		app.m_DebugFPSText = Make(app.transform, "m_DebugObj/DebugFPSText", typeof(Text)).GetComponent<Text>();
+		app.m_DebugScreenText = Make(app.transform, "m_DebugObj/DebugScreenText", typeof(Text)).GetComponent<Text>();
 		Make(app.transform, "m_DebugObj/DispButtonAreaButton", typeof(DispButtonAreaButton));
 
 		Add<Camera>(null, "Main Camera", "MainCamera");

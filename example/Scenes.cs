@@ -39,6 +39,7 @@ public static partial class Scenes
 		{ "HintRightButton", new[] { "RightImageObj/Image" } },
 		{ "HintBase", new[] { "HintRightButton/RightImageObj/Image", "HintLeftButton/LeftImageObj", "HintAnswerButton/AnswerImageObj", "HintCloseButton/CloseImage" } },
 		{ "AnswerBase", new[] { "HintRightButton/RightImageObj/Image", "HintLeftButton/LeftImageObj", "HintCloseButton/CloseImage" } },
+		{ "Screen597", new[] { "m_FlashImageObj|Image" } },
 		// The room (views 435 and 591 and hint/answer 53 find theirs under RoomController too).
 		{ "RoomController", new[] { "Room/get_item_heya_key", "Room/anim_heya_key", "Room/naya_oku_wall", "Room/naya_oku_wall_break",
 			"Room/naya_itakire", "Room/get_item_itakire", "Room/use_item_turizao_jishaku", "Room/get_item_kagoKey", "Room/anim_kagoKey",
@@ -114,9 +115,12 @@ public static partial class Scenes
 	/// </summary>
 	public static void Fill(GameObject root)
 	{
-		foreach (Component c in Tree(root).SelectMany(go => go.GetComponents<Component>()).ToArray())
+		var done = new HashSet<Component>();
+		Component c;
+		// Parts may add components of their own, which are filled in turn.
+		while ((c = Tree(root).SelectMany(go => go.GetComponents<Component>()).FirstOrDefault(x => x.GetType().Assembly == Game && !done.Contains(x))) != null)
 		{
-			if (c.GetType().Assembly != Game) continue;
+			done.Add(c);
 			for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
 			{
 				string[] parts;

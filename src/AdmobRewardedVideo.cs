@@ -38,7 +38,8 @@ public class AdmobRewardedVideo : MonoBehaviour{
 
 			if(m_RetryTimer > 60f){
 				m_OnRetry = false;
-				this.RequestRewardedVideo();
+				// Reload only: the handlers are already subscribed to the single video ad.
+				this.rewardBasedVideo.LoadAd(request, adUnitId);
 			}
 		}
 	}

@@ -61,12 +61,6 @@ public class ItemController : MonoBehaviour
 		ApplicationController.itemInfo[_itemNo] = Const.ItemInfo.DELETE_ITEM;
 		ApplicationController.SaveItemInfoProc();
 
-		// An item used up while zoomed (a combine) leaves the zoom too.
-		if(m_ZoomItemObj[_itemNo].activeSelf)
-		{
-			DeleteZoomItem();
-		}
-
 		// Only its own slot empties; the other items keep their slots.
 		int slot = FindSlot(_itemNo);
 		if(slot >= 0)

@@ -109,6 +109,9 @@ public class ZoomItemBoard : MonoBehaviour
 		GameObject.FindWithTag("ItemController").SendMessage("GetItem", Const.Item.TURIZAO_JISHAKU);
 		ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE35);
 
+		// The board closes as OnCloseButton closes it, so the zoom goes and the menu comes back.
+		GameObject.FindWithTag("ItemController").SendMessage("DeleteZoomItemProc");
+		GameObject.FindWithTag("UIController").SendMessage("DispMenuButton");
 		Destroy(gameObject);
 	}
 

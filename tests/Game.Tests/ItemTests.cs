@@ -162,6 +162,8 @@ public class ItemTests
 		Assert.Equal(Const.ItemInfo.GET_ITEM, Items[Const.Item.TURIZAO_JISHAKU]);
 		Assert.False(ic.m_ItemCameraObj.activeSelf);
 		Assert.All(Frames(ic), Assert.False);
+		// The menu and the view's buttons come back, as after a close.
+		Assert.True(World.Get<UIController>("UIController").m_GameButtonGroupObj.activeSelf);
 		Assert.Empty(World.Errors());
 	}
 
