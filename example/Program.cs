@@ -77,6 +77,13 @@ public static class Program
 		return s == "" ? "-" : s;
 	}
 
+	static string Debugging()
+	{
+		ApplicationController app = GameObject.FindWithTag("ApplicationController").GetComponent<ApplicationController>();
+		return "debug: " + (app.m_DebugObj.activeSelf ? "shown" : "hidden") + "; fps " + app.m_DebugFPSText.text
+			+ "; view " + app.m_DebugScreenText.text + "; button area " + (ApplicationController.m_OnDispButtonArea ? "on" : "off") + "\n";
+	}
+
 	static string Effects()
 	{
 		string s = string.Join(" ", PathologicalGames.PoolManager.Pools["Effect"].transform.Cast<Transform>()
@@ -112,6 +119,7 @@ public static class Program
 			+ "; mixer " + volumes + "\n"
 			+ "shown: " + (shown == "" ? "-" : shown) + "; boards: " + (boards == "" ? "-" : boards) + "\n"
 			+ "effects: " + Effects() + "; room scene: " + (GameObject.FindWithTag("RoomController") == null ? "loading" : "loaded") + "\n"
+			+ (Debug.isDebugBuild ? Debugging() : "")
 			+ "camera: " + cam.transform.localPosition + " rotation " + cam.transform.localEulerAngles + " fov " + cam.fieldOfView.ToString("0.##", CultureInfo.InvariantCulture) + "\n";
 	}
 }

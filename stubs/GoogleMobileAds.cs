@@ -141,7 +141,10 @@ namespace GoogleMobileAds.Api
 	public class RewardBasedVideoAd
 	{
 		/// <summary>The single rewarded video; it keeps its event subscribers for the whole run.</summary>
-		public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
+		public static RewardBasedVideoAd Instance { get; private set; } = new RewardBasedVideoAd();
+
+		// A new run in the same process (Engine.Reset) starts with a new SDK.
+		internal static void Reset() { Instance = new RewardBasedVideoAd(); }
 
 		public event EventHandler<EventArgs> OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;

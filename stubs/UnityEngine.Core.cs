@@ -413,6 +413,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			DG.Tweening.DOTween.KillAll();
+			GoogleMobileAds.Api.RewardBasedVideoAd.Reset();
 			foreach (GameObject go in s_Objects.ToArray())
 			{
 				go.m_Destroyed = true;

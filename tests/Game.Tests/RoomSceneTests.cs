@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -16,8 +15,6 @@ public class RoomSceneTests
 		// The room starts in the rain, with the candle lit.
 		Assert.Single(GameObject.FindGameObjectsWithTag("EFFRainStorm"));
 		Assert.Single(GameObject.FindGameObjectsWithTag("HeyaCandle"));
-		// Until the PanelWall and ItemController classes exist their messages find no receiver;
-		// drop this filter once they do.
-		Assert.Empty(World.Errors().Where(e => !(e.Contains("has no receiver") && (e.Contains("(PanelWall)") || e.Contains("(ItemController)")))));
+		Assert.Empty(World.Errors());
 	}
 }

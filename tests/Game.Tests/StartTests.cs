@@ -29,6 +29,7 @@ public class StartTests
 		// The room waits behind the title until a game starts.
 		Assert.Null(GameObject.FindWithTag("RoomController"));
 		Assert.Contains("room scene: loading", World.Do("state"));
+		Assert.Empty(World.Errors());
 	}
 
 	[Fact]
