@@ -1,16 +1,11 @@
 using UnityEngine;
-using DG.Tweening;
 
 /// <summary>
 /// Sound settings: the mute toggle (MusicButton) and the music and effect volume sliders, 0 to 1.
 /// Each change goes to the mixer and is saved at once.
 /// </summary>
-public class SoundBoard : MonoBehaviour
+public class SoundBoard : BoardBase
 {
-	public GameObject m_CloseImageObj;
-
-	private	bool		m_OnButton;
-
 	//===============================================
 	public void OnMusicVolumeSlider(float _volume)
 	{
@@ -27,26 +22,5 @@ public class SoundBoard : MonoBehaviour
 		GameObject.FindWithTag("AudioMixerController").SendMessage("SetEffectVolume", _volume);
 		PlayerPrefs.SetFloat(Const.PlayerPrefsKey.EffectVolume, ApplicationController.effectVolume);
 		PlayerPrefs.Save();
-	}
-
-	//===============================================
-	public void OnCloseButton()
-	{
-		if( true == m_OnButton ) 
-		{
-			return;
-		}
-
-		GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
-		m_OnButton = true;
-
-		m_CloseImageObj.transform
-					   .DOPunchScale(new Vector3(0.5f, 0.5f, 0.5f), 0.20f, 1, 0f)
-					   .OnComplete(
-					   ()=>
-					   {
-							Destroy(gameObject);
-					   }
-					   );
 	}
 }
