@@ -13,12 +13,9 @@ public class ServiceTests
 	// What the stand-ins print to the console only (store pages, the review prompt).
 	static string Printed(Action action)
 	{
-		TextWriter old = Console.Out;
-		StringWriter text = new StringWriter();
-		Console.SetOut(text);
-		try { action(); }
-		finally { Console.SetOut(old); }
-		return text.ToString();
+		World.Printed();
+		action();
+		return World.Printed();
 	}
 
 	static void Build(bool debug)

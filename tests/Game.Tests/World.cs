@@ -9,10 +9,21 @@ static class World
 {
 	public static string PrefsPath;
 	public static readonly List<string> Log = new List<string>();
+	static readonly StringWriter s_Out = new StringWriter();
 
 	static World()
 	{
 		Application.logMessageReceived += (message, stack, type) => Log.Add(type + ": " + message);
+		// What the start prints (sounds, URLs, share, review) is kept for the tests to read.
+		Console.SetOut(s_Out);
+	}
+
+	/// <summary>What was printed since the last call.</summary>
+	public static string Printed()
+	{
+		string s = s_Out.ToString();
+		s_Out.GetStringBuilder().Clear();
+		return s;
 	}
 
 	public static void Fresh()
