@@ -267,6 +267,7 @@ namespace UnityEngine
 		internal readonly string m_Name;
 		object m_Wait;
 		float m_ResumeAt;
+		int m_Frame = -1;
 		internal bool m_Done;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
@@ -281,6 +282,8 @@ namespace UnityEngine
 
 		bool Waiting()
 		{
+			// Nothing resumes in the frame that it yielded in.
+			if (m_Frame == Time.frameCount) return true;
 			if (m_Wait is WaitForSeconds) return Time.time < m_ResumeAt;
 			if (m_Wait is AsyncOperation) return !((AsyncOperation)m_Wait).isDone;
 			if (m_Wait is Coroutine) return !((Coroutine)m_Wait).m_Done;
@@ -304,6 +307,7 @@ namespace UnityEngine
 				object y = top.Current;
 				if (y is IEnumerator) { m_Stack.Push((IEnumerator)y); continue; }
 				m_Wait = y;
+				m_Frame = Time.frameCount;
 				if (y is WaitForSeconds) m_ResumeAt = Time.time + ((WaitForSeconds)y).m_Seconds;
 				return;
 			}
