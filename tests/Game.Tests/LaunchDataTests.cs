@@ -28,6 +28,7 @@ public class LaunchDataTests
 	public void DefaultsWhenNothingIsSaved()
 	{
 		ApplicationController app = NewController();
+		CultureInfo system = CultureInfo.CurrentUICulture;
 		CultureInfo.CurrentUICulture = new CultureInfo("ja-JP");
 		app.SendMessage("DataLoadProc");
 		Assert.Equal(5, ApplicationController.versionNo);
@@ -42,6 +43,7 @@ public class LaunchDataTests
 		CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
 		app.SendMessage("DataLoadProc");
 		Assert.Equal(Const.Language.FRENCH, ApplicationController.language);
+		CultureInfo.CurrentUICulture = system;
 	}
 
 	[Fact]
