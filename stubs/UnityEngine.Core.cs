@@ -41,11 +41,6 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object target) { }
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Instantiate(original); }
-		public static T Instantiate<T>(T original, Transform parent) where T : Object
-		{
-			T copy = (T)Engine.Instantiate(original, parent);
-			return copy;
-		}
 
 		public static Object FindObjectOfType(Type type)
 		{
@@ -96,7 +91,6 @@ namespace UnityEngine
 				return p == null ? !m_IsAsset : p.gameObject.activeInHierarchy;
 			}
 		}
-		public bool CompareTag(string t) { return tag == t; }
 
 		public void SetActive(bool value)
 		{
@@ -123,12 +117,6 @@ namespace UnityEngine
 		}
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public T[] GetComponents<T>() { return m_Components.OfType<T>().ToArray(); }
-		public T GetComponentInChildren<T>()
-		{
-			foreach (GameObject go in Engine.Tree(this))
-				if (go.activeInHierarchy) { Component c = go.GetComponent(typeof(T)); if (c != null) return (T)(object)c; }
-			return default(T);
-		}
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
@@ -156,7 +144,6 @@ namespace UnityEngine
 			foreach (GameObject go in Engine.s_Objects) if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return Engine.s_Objects.Where(go => go.tag == tag && go.activeInHierarchy).ToArray();
@@ -182,10 +169,8 @@ namespace UnityEngine
 		public Transform transform { get { return m_GameObject == null ? null : m_GameObject.transform; } }
 		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 		public new string name { get { return m_GameObject == null ? base.name : m_GameObject.name; } set { m_GameObject.name = value; } }
-		public bool CompareTag(string t) { return m_GameObject.tag == t; }
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
@@ -239,11 +224,6 @@ namespace UnityEngine
 			}
 			return StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine co in m_Coroutines.ToArray()) if (co.m_Name == methodName) co.Stop();
-		}
-		public void StopCoroutine(Coroutine co) { if (co != null) co.Stop(); }
 		public void StopAllCoroutines() { foreach (Coroutine co in m_Coroutines.ToArray()) co.Stop(); }
 	}
 
@@ -264,7 +244,6 @@ namespace UnityEngine
 	{
 		readonly MonoBehaviour m_Owner;
 		readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
-		internal readonly string m_Name;
 		object m_Wait;
 		float m_ResumeAt;
 		int m_Frame = -1;
@@ -274,8 +253,6 @@ namespace UnityEngine
 		{
 			m_Owner = owner;
 			m_Stack.Push(routine);
-			string n = routine.GetType().Name;
-			m_Name = n.StartsWith("<") ? n.Substring(1, n.IndexOf('>') - 1) : n;
 		}
 
 		internal void Stop() { m_Done = true; m_Owner.m_Coroutines.Remove(this); }
@@ -327,7 +304,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
-		public static float unscaledDeltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static float realtimeSinceStartup { get; internal set; }
 		public static int frameCount { get; internal set; }
@@ -377,7 +353,6 @@ namespace UnityEngine
 		/// <summary>Runs one frame of the given length of simulated time.</summary>
 		public static void RunFrame(float seconds)
 		{
-			Time.unscaledDeltaTime = seconds;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.realtimeSinceStartup += seconds;
@@ -514,7 +489,7 @@ namespace UnityEngine
 			c.m_Destroyed = true;
 		}
 
-		internal static Object Instantiate(Object original, Transform parent = null)
+		internal static Object Instantiate(Object original)
 		{
 			GameObject src = original is Component ? ((Component)original).gameObject : (GameObject)original;
 			var map = new Dictionary<Object, Object>();
@@ -525,7 +500,6 @@ namespace UnityEngine
 				copy.name = src.name + "(Clone)";
 				foreach (var pair in map.ToArray())
 					if (pair.Key is Component) CopyFields((Component)pair.Key, (Component)pair.Value, map);
-				if (parent != null) copy.transform.SetParent(parent, false);
 			});
 			return original is Component ? map[original] : copy;
 		}
@@ -676,7 +650,6 @@ namespace UnityEngine
 		}
 
 		public static void Log(object message) { Write(message == null ? "Null" : message.ToString(), "", LogType.Log); }
-		public static void LogWarning(object message) { Write(message == null ? "Null" : message.ToString(), "", LogType.Warning); }
 		public static void LogError(object message) { Write(message == null ? "Null" : message.ToString(), "", LogType.Error); }
 		public static void LogException(Exception e) { Write(e.GetType().Name + ": " + e.Message, e.StackTrace ?? "", LogType.Exception); }
 	}

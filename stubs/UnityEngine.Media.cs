@@ -11,8 +11,6 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1f;
-		public bool loop;
 		bool m_Playing;
 
 		public bool isPlaying { get { return m_Playing; } }
@@ -73,7 +71,6 @@ namespace UnityEngine
 		}
 
 		public EmissionModule emission { get { return new EmissionModule { m_System = this }; } }
-		public float emissionRate { get { return m_Rate; } }
 
 		// With no simulation, a system is alive while it emits.
 		public bool IsAlive(bool withChildren) { return m_Rate > 0f; }
