@@ -118,7 +118,7 @@ public static partial class Scenes
 		var done = new HashSet<Component>();
 		Component c;
 		// Parts may add components of their own, which are filled in turn.
-		while ((c = Tree(root).SelectMany(go => go.GetComponents<Component>()).FirstOrDefault(x => x.GetType().Assembly == Game && !done.Contains(x))) != null)
+		while ((c = Engine.Tree(root).SelectMany(go => go.GetComponents<Component>()).FirstOrDefault(x => x.GetType().Assembly == Game && !done.Contains(x))) != null)
 		{
 			done.Add(c);
 			for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
@@ -133,13 +133,6 @@ public static partial class Scenes
 			}
 			FillFields(c, c.transform, "");
 		}
-	}
-
-	static IEnumerable<GameObject> Tree(GameObject root)
-	{
-		yield return root;
-		foreach (Transform child in root.transform)
-			foreach (GameObject go in Tree(child.gameObject)) yield return go;
 	}
 
 	static void FillFields(object target, Transform owner, string prefix)

@@ -169,9 +169,7 @@ namespace UnityEngine
 		public Transform transform { get { return m_GameObject == null ? null : m_GameObject.transform; } }
 		public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 		public new string name { get { return m_GameObject == null ? base.name : m_GameObject.name; } set { m_GameObject.name = value; } }
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
@@ -298,7 +296,6 @@ namespace UnityEngine
 		internal Action m_Activate;
 		public bool allowSceneActivation = true;
 		public bool isDone { get { return m_Done; } }
-		public float progress { get { return m_Done ? 1f : 0.9f; } }
 	}
 
 	public static class Time
@@ -414,7 +411,8 @@ namespace UnityEngine
 			return s_Objects.Where(go => go.activeInHierarchy).SelectMany(go => go.m_Components.OfType<Behaviour>()).ToArray();
 		}
 
-		internal static IEnumerable<GameObject> Tree(GameObject root)
+		/// <summary>An object and all below it, inactive ones included.</summary>
+		public static IEnumerable<GameObject> Tree(GameObject root)
 		{
 			yield return root;
 			foreach (Transform child in root.transform.m_Children.ToArray())

@@ -45,7 +45,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material[] materials = { new Material { name = "Default-Material" } };
 		public Material material { get { return materials[0]; } set { materials[0] = value; } }
 	}

@@ -13,11 +13,7 @@ namespace UnityEngine
 		internal Transform m_Parent;
 		internal readonly List<Transform> m_Children = new List<Transform>();
 
-		public Transform parent
-		{
-			get { return m_Parent; }
-			set { SetParent(value); }
-		}
+		public Transform parent { get { return m_Parent; } }
 		public int childCount { get { return m_Children.Count; } }
 		public Transform GetChild(int index) { return m_Children[index]; }
 		public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
