@@ -385,8 +385,6 @@ public class UIController : MonoBehaviour
 
 		// 前に表示していた場合は表示を消す
 		GameObject delObj = GameObject.FindWithTag("ZoomItemBoard");
-		// Destroy is deferred, so the old panel's OnDestroy runs after the new mark. It may clear
-		// this freshly set ZOOM_ITEM, since KaijoZoomItem takes the first match.
 		if(delObj != null)
 		{
 			Destroy(delObj);

@@ -15,6 +15,11 @@ public class ZoomItemBoard : MonoBehaviour
 	/// </summary>
 	private	bool		m_OnButton;
 
+	/// <summary>
+	/// The item the panel shows; only this one is put back when the panel goes away.
+	/// </summary>
+	private	int			m_ItemNo;
+
 	//===============================================
 	void Start()
 	{
@@ -33,21 +38,18 @@ public class ZoomItemBoard : MonoBehaviour
 	//===============================================
 	void KaijoZoomItem()
 	{
-		for(int i=0; i<ApplicationController.itemInfo.Length; ++i)
+		if(ApplicationController.itemInfo[m_ItemNo] == Const.ItemInfo.ZOOM_ITEM)
 		{
-			if(ApplicationController.itemInfo[i] == Const.ItemInfo.ZOOM_ITEM)
-			{
-				ApplicationController.itemInfo[i] = Const.ItemInfo.GET_ITEM;
-				ApplicationController.SaveItemInfoProc();
-				GameObject.FindWithTag("ItemController").SendMessage("ClearFrameImageItem", i);
-				break;
-			}
+			ApplicationController.itemInfo[m_ItemNo] = Const.ItemInfo.GET_ITEM;
+			ApplicationController.SaveItemInfoProc();
+			GameObject.FindWithTag("ItemController").SendMessage("ClearFrameImageItem", m_ItemNo);
 		}
 	}
 
 	//===============================================
 	void DispItem(ZoomItemInfo _info)
 	{
+		m_ItemNo = _info.itemNo;
 		GameObject.FindWithTag("ItemController").SendMessage("ZoomItemProc", _info.itemNo);
 	}
 	
@@ -88,6 +90,7 @@ public class ZoomItemBoard : MonoBehaviour
 		ApplicationController.itemInfo[_beforeItem] = Const.ItemInfo.DELETE_ITEM;
 		ApplicationController.itemInfo[_afterItem] = Const.ItemInfo.ZOOM_ITEM;
 		ApplicationController.SaveItemInfoProc();
+		m_ItemNo = _afterItem;
 
 		GameObject.FindWithTag("ItemController").SendMessage("ChangeZoomItemProc", _afterItem);
 		for(int i=0; i<ApplicationController.itemTBL.Length; ++i)
@@ -135,8 +138,8 @@ public class ZoomItemBoard : MonoBehaviour
 					   {
 							// Closeの処理
 							GameObject.FindWithTag("ItemController").SendMessage("DeleteZoomItemProc");
-							// Called here as well as in OnDestroy; the second call finds no
-							// ZOOM_ITEM and does nothing.
+							// Called here as well as in OnDestroy; the second call finds its
+							// item no longer zoomed and does nothing.
 							KaijoZoomItem();
 							GameObject.FindWithTag("UIController").SendMessage("DispMenuButton");
 							Destroy(gameObject);

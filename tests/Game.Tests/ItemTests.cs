@@ -168,6 +168,26 @@ public class ItemTests
 	}
 
 	[Fact]
+	public void ZoomingAnItemOverAnotherPutsBackOnlyTheOldOne()
+	{
+		NewGame();
+		Get(Const.Item.TURIZAO, Const.Item.JISHAKU);
+
+		// The magnet's board is open when the rod, a lower number, is zoomed over it.
+		World.Do("ItemController OnItemSlotButton 1");
+		World.Do("ItemController OnItemSlotButton 1");
+		World.Do("ItemController OnItemSlotButton 0");
+		World.Do("ItemController OnItemSlotButton 0");
+		Assert.Equal(Const.ItemInfo.ZOOM_ITEM, Items[Const.Item.TURIZAO]);
+		Assert.Equal(Const.ItemInfo.GET_ITEM, Items[Const.Item.JISHAKU]);
+
+		World.Do("ItemController OnItemSlotButton 1");
+		World.Do("ZoomItemBoard(Clone) OnItemButton");
+		Assert.Equal(Const.EventInfo.ON, ApplicationController.eventInfo[Const.Event.SHIKAKE35]);
+		Assert.Equal(Const.Item.TURIZAO_JISHAKU, Slots[0]);
+	}
+
+	[Fact]
 	public void GameStartTurnsSelectedAndZoomedItemsBackToHeld()
 	{
 		ItemController ic = NewGame();
