@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using PathologicalGames;
 using GameData;
+using AutoLocalization;
 
 // The first scene: the controllers found by tag, the title, play and clear UI, the board prefabs
 // and the "Effect" pool. Objects found by tag stay outside the parts the UI hides.
@@ -68,13 +70,17 @@ public static partial class Scenes
 		Transform title = ui.m_TitleUIObj.transform;
 		ui.m_TitleObj = Make(title, "TitleObj");
 		Make(title, "TitleObj/Image", typeof(RectTransform));
+		Label(title, "TitleObj/Text", LocalizedTextKey.EscapeGame);
 		ui.m_ARTitleObj = Make(title, "ARTitleObj");
 		Make(title, "ARTitleObj/Image", typeof(RectTransform));
 		ui.m_TitleButtonObj = Make(title, "TitleButtonObj");
 		Make(title, "TitleButtonObj/StartButton", typeof(StartButton));
 		Make(title, "TitleButtonObj/LoadGameButton", typeof(LoadGameButton));
+		Label(title, "TitleButtonObj/StartButton/Text", LocalizedTextKey.BtnPlayStart);
+		Label(title, "TitleButtonObj/LoadGameButton/Text", LocalizedTextKey.BtnLoadGame);
 		ui.m_TitleMenuButtonObj = Make(title, "TitleMenuButtonObj");
 		Make(title, "TitleMenuButtonObj/HowToPlayButton", typeof(HowToPlayButton));
+		Label(title, "TitleMenuButtonObj/HowToPlayButton/Text", LocalizedTextKey.BtnHowToPlay);
 		Make(title, "TitleMenuButtonObj/LanguageButton", typeof(LanguageButton));
 		Make(title, "TitleMenuButtonObj/BrarodexButton", typeof(BrarodexButton));
 		ui.m_MyAdsBannerButtonObj = Make(title, "MyAdsBannerButton", typeof(MyAdsBannerButton));
@@ -98,7 +104,11 @@ public static partial class Scenes
 		ui.m_ClearObj = Make(t, "Clear", typeof(ClearObj));
 		Transform clear = ui.m_ClearObj.transform;
 		Make(clear, "CongratsImage", typeof(RectTransform));
+		Label(clear, "CongratsImage/Text", LocalizedTextKey.Congrats);
+		Label(clear, "EscapeSuccessText", LocalizedTextKey.EscapeSuccess);
 		ui.m_ClearButtonObj = Make(clear, "ClearButtonObj", typeof(ClearButtonObj));
+		ui.m_ClearButtonObj.GetComponent<ClearButtonObj>().m_TitleImageObj = Make(clear, "ClearButtonObj/TitleImage");
+		Label(clear, "ClearButtonObj/TitleImage/Text", LocalizedTextKey.Title);
 		ui.m_ClearMyAdsBannerButtonObj = Make(clear, "MyAdsBannerButton", typeof(MyAdsBannerButton));
 		ui.m_ClearMyAdsBannerButtonObj.GetComponent<MyAdsBannerButton>().m_onSnow = true;
 		ui.m_BrarodexBannerButtonObj = Make(clear, "BrarodexBannerButton", typeof(RawImage), typeof(BrarodexBannerButton));
@@ -116,8 +126,17 @@ public static partial class Scenes
 		board.m_Page3Obj = Make(howTo.transform, "Page3", typeof(HowToPlayPage3));
 		board.m_Page4Obj = Make(howTo.transform, "Page4", typeof(HowToPlayPage4));
 		board.m_Page5Obj = Make(howTo.transform, "Page5", typeof(HowToPlayPage5));
+		// Each page's title and tip sit under its localized object.
+		GameObject[] pages = { board.m_Page1Obj, board.m_Page2Obj, board.m_Page3Obj, board.m_Page4Obj, board.m_Page5Obj };
+		for (int i = 0; i < pages.Length; i++)
+		{
+			HowToPlayPage page = pages[i].GetComponent<HowToPlayPage>();
+			page.m_LocalizeObj = Make(page.transform, "LocalizeObj");
+			Label(page.m_LocalizeObj.transform, "Title", LocalizedTextKey.HelpTitle1 + 2 * i);
+			Label(page.m_LocalizeObj.transform, "Tips", LocalizedTextKey.HelpTips1 + 2 * i);
+		}
 		// Page 1 shows first; the others wait hidden.
-		foreach (GameObject page in new[] { board.m_Page2Obj, board.m_Page3Obj, board.m_Page4Obj, board.m_Page5Obj }) page.SetActive(false);
+		foreach (GameObject page in pages.Skip(1)) page.SetActive(false);
 		ui.m_HowToPlayBoardPrefab = howTo;
 		ui.m_HintBoardPrefab = Prefab("HintBoard", typeof(HintBoard));
 		ui.m_HintBoardPrefab.tag = "HintBoard";

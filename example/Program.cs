@@ -113,6 +113,7 @@ public static class Program
 			+ "; zoomed: " + List(i => items[i] == Const.ItemInfo.ZOOM_ITEM, items.Length) + "\n"
 			+ "events on: " + List(i => ApplicationController.eventInfo[i] == Const.EventInfo.ON, ApplicationController.eventInfo.Length) + "\n"
 			+ "language: " + ApplicationController.language + " (" + AutoLocalization.LocalizationData.Entity.language + ")"
+			+ "; start button: " + ui.m_TitleUIObj.transform.Find("TitleButtonObj/StartButton/Text").GetComponent<UnityEngine.UI.Text>().text
 			+ "; sound: " + (ApplicationController.soundOn == Const.Sound.SOUND_ON ? "on" : "off")
 			+ "; music " + ApplicationController.musicVolume.ToString("0.##", CultureInfo.InvariantCulture)
 			+ "; effect " + ApplicationController.effectVolume.ToString("0.##", CultureInfo.InvariantCulture)

@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using PathologicalGames;
+using AutoLocalization;
 
 /// <summary>
 /// The engine's part for this game: the first scene, the "main" room scene, the prefabs and the
@@ -87,6 +88,12 @@ public static partial class Scenes
 		foreach (Type t in components)
 			if (t != typeof(RectTransform) && go.GetComponent(t) == null) go.AddComponent(t);
 		return go;
+	}
+
+	/// <summary>A text that shows a key's text in the language shown.</summary>
+	public static void Label(Transform parent, string path, LocalizedTextKey key)
+	{
+		Make(parent, path, typeof(Text), typeof(LocalizedText)).GetComponent<LocalizedText>().m_Key = key;
 	}
 
 	public static T Add<T>(Transform parent, string path, string tag = null) where T : Component
@@ -204,6 +211,7 @@ public static partial class Scenes
 			Component page = prefab.GetComponent(fallback);
 			int[] screens = (int[])fallback.GetField("m_ScreenNo").GetValue(page);
 			for (int i = 1; i <= screens.Length; i++) Make(prefab.transform, "Page" + i);
+			if (fallback == typeof(HintBase)) Label(prefab.transform, "HintAnswerButton/Text", LocalizedTextKey.Answer);
 		}
 		else if (path == "Share/shareImage") asset = new Texture2D(1, 1) { name = "shareImage" };
 		if (prefab != null) { Fill(prefab); asset = prefab; }

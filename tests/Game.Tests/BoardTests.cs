@@ -68,10 +68,25 @@ public class BoardTests
 		Tap("LanguageBoard(Clone) OnLanguageButton " + Const.Language.KOREAN);
 		Assert.Null(Board<LanguageBoard>());
 		Assert.Equal(AutoLocalization.AvailableLanguage.Korean, AutoLocalization.LocalizationData.Entity.language);
+		// The labels redraw at once, and a board opened afterwards shows the same language.
+		Assert.Equal("새 게임", StartLabel());
+		Tap("HowToPlayButton OnHowToPlayButton");
+		Assert.Equal("둘러보기", Program.Find("HowToPlayBoard(Clone)/Page1/LocalizeObj/Title").GetComponent<UnityEngine.UI.Text>().text);
 
 		World.Launch(keepSave: true);
 		Assert.Equal(Const.Language.KOREAN, ApplicationController.language);
 		Assert.Equal(AutoLocalization.AvailableLanguage.Korean, AutoLocalization.LocalizationData.Entity.language);
+		Assert.Equal("새 게임", StartLabel());
+
+		// Arabic shows the English texts.
+		Tap("LanguageButton OnLanguageButton");
+		Tap("LanguageBoard(Clone) OnLanguageButton " + Const.Language.ARABIC);
+		Assert.Equal("New Game", StartLabel());
+	}
+
+	static string StartLabel()
+	{
+		return World.Get<UnityEngine.UI.Text>("TitleButtonObj/StartButton/Text").text;
 	}
 
 	[Fact]
