@@ -1,11 +1,13 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
 /// The start: launches the game as the engine would, then reads typed commands, one a line:
-/// "target Method [argument]" (a tap or a message), "wait seconds", "state", "quit".
+/// "target Method [argument]" (a tap or a message), "wait seconds", "set target Component field value"
+/// (the editor's part), "state", "quit".
 /// </summary>
 public static class Program
 {
@@ -35,7 +37,8 @@ public static class Program
 			Engine.Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
 			return "";
 		}
-		if (words.Length < 2) return "usage: <target> <Method> [argument] | wait <seconds> | state | quit\n";
+		if (words[0] == "set") return Set(line.Split(new[] { ' ' }, 5, StringSplitOptions.RemoveEmptyEntries));
+		if (words.Length < 2) return Usage;
 		GameObject target = Find(words[0]);
 		if (target == null) return "no active object or tag '" + words[0] + "'\n";
 		if (words.Length > 2) target.SendMessage(words[1], Argument(words[2]));
@@ -43,6 +46,50 @@ public static class Program
 		// A tap lands within a frame.
 		Engine.RunFrame(1f / 60f);
 		return "";
+	}
+
+	const string Usage = "usage: <target> <Method> [argument] | wait <seconds> | set <target> <Component> <field> <value> | state | quit\n";
+
+	// The editor's part, since the prefabs' own values are not here: a public field of a component
+	// on a prefab or an object, the component added (with the parts it finds) where missing.
+	static string Set(string[] words)
+	{
+		if (words.Length < 5) return Usage;
+		GameObject go = Target(words[1]);
+		if (go == null) return "no prefab or active object '" + words[1] + "'\n";
+		Type type = Scenes.GameType(words[2]);
+		// A field, or a property such as a behaviour's "enabled" (a class with no fields).
+		FieldInfo field = type == null ? null : type.GetField(words[3]);
+		PropertyInfo property = type == null || field != null ? null : type.GetProperty(words[3]);
+		if (field == null && property == null) return "no field '" + words[3] + "' on '" + words[2] + "'\n";
+		Type valueType = field != null ? field.FieldType : property.PropertyType;
+		Component c = go.GetComponent(type);
+		if (c == null)
+		{
+			Scenes.MakeParts(type, go.transform);
+			c = go.AddComponent(type);
+		}
+		object value = valueType == typeof(int[])
+			? words[4].Split(',').Select(s => int.Parse(s, CultureInfo.InvariantCulture)).ToArray()
+			: Convert.ChangeType(Argument(words[4]), valueType, CultureInfo.InvariantCulture);
+		if (field != null) field.SetValue(c, value);
+		else property.SetValue(c, value);
+		Scenes.Fill(go);
+		return "";
+	}
+
+	// A Resources prefab ("Screen/Screen273") or an object Find finds, then "/child/path" under it,
+	// made where missing.
+	static GameObject Target(string path)
+	{
+		string[] names = path.Split('/');
+		for (int n = names.Length; n > 0; n--)
+		{
+			string head = string.Join("/", names, 0, n);
+			GameObject go = Find(head) ?? (n == 2 ? Resources.Load(head) as GameObject : null);
+			if (go != null) return Scenes.Make(go.transform, string.Join("/", names, n, names.Length - n));
+		}
+		return null;
 	}
 
 	// A tag, else an object's path or name among the active objects.
@@ -73,7 +120,12 @@ public static class Program
 
 	static string List(Func<int, bool> pick, int count)
 	{
-		string s = string.Join(" ", Enumerable.Range(0, count).Where(pick));
+		return List(Enumerable.Range(0, count).Where(pick));
+	}
+
+	static string List<T>(System.Collections.Generic.IEnumerable<T> items)
+	{
+		string s = string.Join(" ", items);
 		return s == "" ? "-" : s;
 	}
 
@@ -81,14 +133,16 @@ public static class Program
 	{
 		ApplicationController app = GameObject.FindWithTag("ApplicationController").GetComponent<ApplicationController>();
 		return "debug: " + (app.m_DebugObj.activeSelf ? "shown" : "hidden") + "; fps " + app.m_DebugFPSText.text
-			+ "; view " + app.m_DebugScreenText.text + "; button area " + (ApplicationController.m_OnDispButtonArea ? "on" : "off") + "\n";
+			+ "; view " + app.m_DebugScreenText.text + "; button area " + (ApplicationController.m_OnDispButtonArea ? "on" : "off")
+			+ "; tinted buttons " + List(UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Image>()
+				.Where(i => i.color.a > 0 && (i.GetComponent<DebugColorForButton>() != null || i.GetComponent<ScreenButton>() != null))
+				.Select(i => Path(i.gameObject))) + "\n";
 	}
 
 	static string Effects()
 	{
-		string s = string.Join(" ", PathologicalGames.PoolManager.Pools["Effect"].transform.Cast<Transform>()
+		return List(PathologicalGames.PoolManager.Pools["Effect"].transform.Cast<Transform>()
 			.Where(t => t.gameObject.activeSelf).Select(t => t.name));
-		return s == "" ? "-" : s;
 	}
 
 	/// <summary>One short block: where the player is, what is held, the settings, the screens.</summary>

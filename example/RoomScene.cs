@@ -31,6 +31,7 @@ public static partial class Scenes
 		{ "Room/suimon_gateR/suimon_keybox_futa", 59 },	// view 591, then 592
 		{ "Room/suimon_gateL", 60 },		// view 595, then 597
 		{ "Room/suimon_gateR", 60 },
+		{ "Room/GrpTenjo/tenjo_door", 14 },	// view 436, then GrpTenjo lowers the ladder
 		{ "Room/GrpSeizaban/seizaban_cover", 15 },	// swung over the parts set at view 461
 		{ "Room/GrpSeizaban/seizaban_hiraki", 18 },	// GrpSeizaban's second code, then view 465
 		{ "Room/GrpTana9masu/shikake_hako2_futa", 29 },	// view 115, then 116

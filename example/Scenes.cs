@@ -29,7 +29,8 @@ public static partial class Scenes
 		SceneManager.LoadScene("first");
 	}
 
-	// Children that a class finds by path under its own object ("path" or "path|Component").
+	// Children that a class finds by path under its own object ("path" or "path|Component"; an
+	// empty path is the object itself).
 	static readonly Dictionary<string, string[]> Parts = new Dictionary<string, string[]>
 	{
 		{ "LanguageButton", new[] { "Image" } },
@@ -38,8 +39,12 @@ public static partial class Scenes
 		{ "BackButton", new[] { "Image|Image" } },
 		{ "RightButton", new[] { "Image|Image" } },
 		{ "HintRightButton", new[] { "RightImageObj/Image" } },
-		{ "HintBase", new[] { "HintRightButton/RightImageObj/Image", "HintLeftButton/LeftImageObj", "HintAnswerButton/AnswerImageObj", "HintCloseButton/CloseImage" } },
-		{ "AnswerBase", new[] { "HintRightButton/RightImageObj/Image", "HintLeftButton/LeftImageObj", "HintCloseButton/CloseImage" } },
+		{ "HintBase", new[] { "HintRightButton|HintRightButton", "HintLeftButton/LeftImageObj", "HintLeftButton|HintLeftButton",
+			"HintAnswerButton/AnswerImageObj", "HintAnswerButton|HintAnswerButton", "HintCloseButton/CloseImage", "HintCloseButton|HintCloseButton" } },
+		{ "AnswerBase", new[] { "HintRightButton|HintRightButton", "HintLeftButton/LeftImageObj", "HintLeftButton|HintLeftButton",
+			"HintCloseButton/CloseImage", "HintCloseButton|HintCloseButton" } },
+		{ "ScreenButton", new[] { "|Image" } },
+		{ "DebugColorForButton", new[] { "|Image" } },
 		{ "Screen597", new[] { "m_FlashImageObj|Image" } },
 		// The room (views 435 and 591 and hint/answer 53 find theirs under RoomController too).
 		{ "RoomController", new[] { "Room/get_item_heya_key", "Room/anim_heya_key", "Room/naya_oku_wall", "Room/naya_oku_wall_break",
@@ -72,8 +77,8 @@ public static partial class Scenes
 	/// <summary>The object at a path of names under parent (or a root), made where missing.</summary>
 	public static GameObject Make(Transform parent, string path, params Type[] components)
 	{
-		GameObject go = null;
-		foreach (string name in path.Split('/'))
+		GameObject go = parent == null ? null : parent.gameObject;
+		foreach (string name in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
 		{
 			Transform found = parent == null ? null : parent.Find(name);
 			if (found == null)
@@ -111,7 +116,7 @@ public static partial class Scenes
 		return go;
 	}
 
-	static Type GameType(string name)
+	public static Type GameType(string name)
 	{
 		return Game.GetType(name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name) ?? typeof(GameObject).Assembly.GetType("UnityEngine.UI." + name);
 	}
@@ -128,17 +133,26 @@ public static partial class Scenes
 		while ((c = Engine.Tree(root).SelectMany(go => go.GetComponents<Component>()).FirstOrDefault(x => x.GetType().Assembly == Game && !done.Contains(x))) != null)
 		{
 			done.Add(c);
-			for (Type t = c.GetType(); t != null && t.Assembly == Game; t = t.BaseType)
-			{
-				string[] parts;
-				if (!Parts.TryGetValue(t.Name, out parts)) continue;
-				foreach (string part in parts)
-				{
-					string[] p = part.Split('|');
-					Make(c.transform, p[0], p.Skip(1).Select(GameType).ToArray());
-				}
-			}
+			MakeParts(c.GetType(), c.transform);
 			FillFields(c, c.transform, "");
+			// A hint's or an answer's pages follow its screen numbers.
+			int[] screens = c is HintBase ? ((HintBase)c).m_ScreenNo : c is AnswerBase ? ((AnswerBase)c).m_ScreenNo : new int[0];
+			for (int i = 1; i <= screens.Length; i++) Make(c.transform, "Page" + i);
+		}
+	}
+
+	/// <summary>Makes what a class and its bases find by path under their object (Parts).</summary>
+	public static void MakeParts(Type type, Transform owner)
+	{
+		for (Type t = type; t != null && t.Assembly == Game; t = t.BaseType)
+		{
+			string[] parts;
+			if (!Parts.TryGetValue(t.Name, out parts)) continue;
+			foreach (string part in parts)
+			{
+				string[] p = part.Split('|');
+				Make(owner, p[0], p.Skip(1).Select(GameType).ToArray());
+			}
 		}
 	}
 
@@ -183,6 +197,8 @@ public static partial class Scenes
 		if (typeof(Component).IsAssignableFrom(type))
 		{
 			GameObject go = Make(owner, name, type);
+			// A sound source plays a blank clip named after its field.
+			if (type == typeof(AudioSource)) go.GetComponent<AudioSource>().clip = new AudioClip { name = name };
 			return type == typeof(Transform) ? go.transform : go.GetComponent(type);
 		}
 		UnityEngine.Object asset = type == typeof(Texture2D) ? new Texture2D(1, 1) : (UnityEngine.Object)Activator.CreateInstance(type);
@@ -208,9 +224,6 @@ public static partial class Scenes
 		{
 			Type fallback = path.StartsWith("Hint/") ? typeof(HintBase) : typeof(AnswerBase);
 			prefab = Prefab(name, own != null && fallback.IsAssignableFrom(own) ? own : fallback);
-			Component page = prefab.GetComponent(fallback);
-			int[] screens = (int[])fallback.GetField("m_ScreenNo").GetValue(page);
-			for (int i = 1; i <= screens.Length; i++) Make(prefab.transform, "Page" + i);
 			if (fallback == typeof(HintBase)) Label(prefab.transform, "HintAnswerButton/Text", LocalizedTextKey.Answer);
 		}
 		else if (path == "Share/shareImage") asset = new Texture2D(1, 1) { name = "shareImage" };

@@ -145,18 +145,29 @@ public class BoardTests
 		Assert.Null(Board<WatchAdsBoard>());
 		Assert.DoesNotContain(World.Log, l => l.Contains("rewarded video shown"));
 
+		// The first hint, as the editor would give it: two pages, and the answer on the last.
+		World.Do("set Hint/Hint1 HintBase m_ScreenNo 100,110");
+		World.Do("set Hint/Hint1 HintBase m_OnAnswer true");
 		Tap("HintButton OnHintButton");
 		Tap("WatchAdsBoard(Clone) OnWatchButton");
 		Assert.Null(Board<WatchAdsBoard>());
 		Assert.Contains(World.Log, l => l.Contains("rewarded video rewarded"));
-		HintBoard hint = Board<HintBoard>();
-		Assert.NotNull(hint);
+		Assert.NotNull(Board<HintBoard>());
+		Assert.Null(Program.Find("HintAnswerButton"));
 
-		Tap("HintBoard(Clone)/Hint" + ApplicationController.hintNo + "(Clone) OnAnserButton");
+		// The hint's own buttons page it, each page moving the camera to its view.
+		Tap("HintRightButton OnHintRightButton");
+		Assert.Contains("camera: (0.89, 1.20, -1.00) rotation (0.00, 180.00, 0.00)", World.Do("state"));
+		Tap("HintLeftButton OnHintLeftButton");
+		Assert.Contains("camera: (0.00, 1.40, 0.00) rotation (0.00, 165.00, 0.00)", World.Do("state"));
+		Tap("HintRightButton OnHintRightButton");
+		Tap("HintAnswerButton OnHintAnswerButton");
 		Tap("WatchAdsAnswerBoard(Clone) OnWatchButton");
 		Assert.Null(Board<WatchAdsAnswerBoard>());
 		Assert.NotNull(Board<AnswerBoard>());
 		Assert.Equal(2, World.Log.Count(l => l.Contains("rewarded video rewarded")));
+		Tap("HintCloseButton OnHintCloseButton");
+		Assert.Null(Board<AnswerBoard>());
 		Assert.Empty(World.Errors());
 	}
 

@@ -26,6 +26,7 @@ public class ContinueTests
 			// The rain stops as the key drops; the door, the boat and the torii follow their events.
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE8, Const.Event.SHIKAKE9);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE44, Const.Event.SHIKAKE56);
+			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE14);
 		}
 
 		World.Launch(keepSave: true);
@@ -39,6 +40,7 @@ public class ContinueTests
 		Transform key = World.Get<RoomController>("RoomController").transform.Find("Room/get_item_heya_key");
 		Assert.Equal(progressed ? 1.094f : 0f, key.localPosition.y, 3);
 		Assert.Equal(progressed ? 97.5f : 0f, Program.Find("HeyaDoor").transform.localEulerAngles.y, 1);
+		Assert.Equal(progressed ? 97.5f : 0f, Program.Find("GrpTenjo/tenjo_door").transform.localEulerAngles.y, 1);
 		Assert.Equal(progressed, Shown("Room/boat"));
 		Assert.Equal(!progressed, Shown("Room/boat_sizumikake"));
 		Assert.Equal(progressed, Shown("RoomBake/jinjya/torii") && Shown("RoomBake/jinjya/isidan"));

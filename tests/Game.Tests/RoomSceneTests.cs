@@ -8,8 +8,11 @@ public class RoomSceneTests
 	public void NewGameSetsTheRoomUp()
 	{
 		World.Launch();
+		World.Printed();
 		World.Do("StartButton OnStartButton");
 		World.Do("wait 4");
+		// The game's music starts.
+		Assert.Contains("[Sound] m_AudioSource", World.Printed());
 
 		Assert.NotNull(World.Get<RoomController>("RoomController"));
 		// The room starts in the rain, with the candle lit.

@@ -199,11 +199,15 @@ public class ServiceTests
 			Assert.True(app.m_DebugObj.activeSelf);
 			Assert.Equal(60f.ToString("f2"), app.m_DebugFPSText.text);
 			Assert.Equal("100", app.m_DebugScreenText.text);
-			// A tappable area made after the toggle is tinted; one made after the second tap is not.
+			// A view's tappable area loaded after the toggle is tinted; after the second tap it is not.
+			World.Do("set Screen/Screen105/Area DebugColorForButton enabled true");
 			World.Do("DispButtonAreaButton OnDispButtonAreaButton");
-			Assert.Equal(150, ((Color32)new GameObject("Area", typeof(Image), typeof(DebugColorForButton)).GetComponent<Image>().color).a);
+			World.Do("PanelWall OnScreenButton 105");
+			Assert.Contains("tinted buttons PanelWall/Screen105(Clone)/Area\n", World.Do("state"));
 			World.Do("DispButtonAreaButton OnDispButtonAreaButton");
-			Assert.Equal(0, ((Color32)new GameObject("Area", typeof(Image), typeof(DebugColorForButton)).GetComponent<Image>().color).a);
+			World.Do("PanelWall OnScreenButton 100");
+			World.Do("PanelWall OnScreenButton 105");
+			Assert.Contains("tinted buttons -\n", World.Do("state"));
 		}
 		finally { Build(false); }
 		// A release build has no debug tools.

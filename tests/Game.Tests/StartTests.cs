@@ -33,6 +33,32 @@ public class StartTests
 	}
 
 	[Fact]
+	public void SetPlaysTheEditorsPartForAViewsEventPickUpAndRedirect()
+	{
+		World.Launch();
+		World.Do("StartButton OnStartButton");
+		World.Do("wait 4");
+		// The README's example, and a view button that its event then redirects.
+		World.Do("set Screen/Screen110 ScreenController m_OnSaveEvent true");
+		World.Do("set Screen/Screen110 ScreenController m_SaveEventNo 1");
+		World.Do("set Screen/Screen110/RodButton GetItemButton m_ItemNo 13");
+		World.Do("set Screen/Screen110/ToDesk ScreenButton m_ScreenNo 111");
+		World.Do("set Screen/Screen110/ToDesk ScreenButton m_OnChangeScreenForEvent true");
+		World.Do("set Screen/Screen110/ToDesk ScreenButton m_ChangeScreenEventNo 1");
+		World.Do("set Screen/Screen110/ToDesk ScreenButton m_ChangeScreenNo 115");
+		World.Do("PanelWall OnScreenButton 110");
+		World.Do("wait 1");
+		World.Do("Screen110(Clone)/RodButton OnGetItemButton");
+		string state = World.Do("state");
+		Assert.Contains("slots: 13 99 99 99 99 99\n", state);
+		Assert.Contains("events on: 1\n", state);
+
+		World.Do("Screen110(Clone)/ToDesk OnScreenButton");
+		Assert.Equal(115, ApplicationController.nowScreenNo);
+		Assert.Empty(World.Errors());
+	}
+
+	[Fact]
 	public void HowToPlayPagesWrapBothWaysAndClose()
 	{
 		World.Launch();

@@ -199,7 +199,9 @@ public class ViewTests
 		World.Do("UIController DispHintBoard");
 		Assert.False(view.activeSelf);
 		Assert.NotNull(GameObject.FindWithTag("PanelWall"));
-		World.Do("HintBoard CloseProc");
+		World.Do("wait 0.1");
+		World.Do("HintCloseButton OnHintCloseButton");
+		World.Do("wait 0.2");
 		Assert.True(view.activeSelf);
 
 		World.Do("UIController DispTitle");
