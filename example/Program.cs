@@ -157,9 +157,9 @@ public static class Program
 			float v;
 			return k + "=" + (mixer.m_MasterMixer.GetFloat(k, out v) ? v.ToString("0.#", CultureInfo.InvariantCulture) : "default");
 		}));
-		string boards = string.Join(" ", new[] { ui.canvasParent, ui.itemCanvasParent }
+		string boards = List(new[] { ui.canvasParent, ui.itemCanvasParent }
 			.SelectMany(p => p.Cast<Transform>()).Where(c => c.gameObject.activeSelf).Select(c => c.name));
-		string shown = string.Join(" ", new[] { ui.m_TitleUIObj, ui.m_GameObj, ui.m_ClearObj }.Where(g => g.activeSelf).Select(g => g.name));
+		string shown = List(new[] { ui.m_TitleUIObj, ui.m_GameObj, ui.m_ClearObj }.Where(g => g.activeSelf).Select(g => g.name));
 		return "view: " + ApplicationController.nowScreenNo + " (before " + ApplicationController.beforeScreenNo + ")\n"
 			+ "slots: " + string.Join(" ", ApplicationController.itemTBL) + "\n"
 			+ "items held: " + List(i => items[i] == Const.ItemInfo.GET_ITEM, items.Length)
@@ -172,7 +172,7 @@ public static class Program
 			+ "; music " + ApplicationController.musicVolume.ToString("0.##", CultureInfo.InvariantCulture)
 			+ "; effect " + ApplicationController.effectVolume.ToString("0.##", CultureInfo.InvariantCulture)
 			+ "; mixer " + volumes + "\n"
-			+ "shown: " + (shown == "" ? "-" : shown) + "; boards: " + (boards == "" ? "-" : boards) + "\n"
+			+ "shown: " + shown + "; boards: " + boards + "\n"
 			+ "effects: " + Effects() + "; room scene: " + (GameObject.FindWithTag("RoomController") == null ? "loading" : "loaded") + "\n"
 			+ (Debug.isDebugBuild ? Debugging() : "")
 			+ "camera: " + cam.transform.localPosition + " rotation " + cam.transform.localEulerAngles + " fov " + cam.fieldOfView.ToString("0.##", CultureInfo.InvariantCulture) + "\n";
