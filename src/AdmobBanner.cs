@@ -35,6 +35,8 @@ public class AdmobBanner : MonoBehaviour {
 			// next failure re-arms it.
 			if(m_RetryTimer > 60f){
 				m_OnRetry = false;
+				// The failed banner, or one DispAdBanner made since, is destroyed first, so one stays.
+				this.DestroyAdmobBanner();
 				this.RequestBanner();
 			}
 		}

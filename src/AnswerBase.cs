@@ -31,6 +31,7 @@ public class AnswerBase : MonoBehaviour
     /// start a second tween.
     /// </summary>
     private bool m_OnButton;                            //左右ボタン押下状態
+    private bool m_OnClose;                             //閉じるボタン押下状態
 
     //GameObject
     GameObject m_RightButtonObj;                        //右ボタンゲームオブジェクト
@@ -275,10 +276,12 @@ public class AnswerBase : MonoBehaviour
     void OnCloseButton()
     {
 
+        // A second tap while closing is ignored, so the restore and CloseProc run once.
+        if (m_OnClose) return;
+        m_OnClose = true;
+
         GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
 
-        // The close button has no m_OnButton guard, so repeated taps can queue several restores
-        // and CloseProc calls.
         m_CloseImageObj.transform.DOPunchScale(new Vector3(0.5f, 0.5f, 0.5f), 0.1f, 1, 0f)
         .OnComplete(() =>
         {

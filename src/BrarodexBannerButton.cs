@@ -69,6 +69,8 @@ public class BrarodexBannerButton : MonoBehaviour
             // RawImage, and taps open the store.
             rawImage.enabled = true;
         }
+        // Ends the request, which after the timeout may still be downloading.
+        www.Dispose();
     }
 
     public void OnBrarodexBannerButton()

@@ -39,6 +39,7 @@ public class HintBase : MonoBehaviour
 	/// out of range.
 	/// </summary>
 	private bool m_OnButton = false;	// ボタンが押された時の二重処理を防ぐフラグ
+	private bool m_OnClose = false;		// 閉じるボタンの二重処理を防ぐフラグ
 
 	// 回答ボタンを表示するかどうか
 	public bool m_OnAnswer;
@@ -258,6 +259,9 @@ public class HintBase : MonoBehaviour
 
 	private void OnCloseButton()
 	{
+		// A second tap while closing is ignored, so CloseProc runs once.
+		if (m_OnClose) return;
+		m_OnClose = true;
 		// ボタンタップ音再生
 		GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
 		// This handler does not use m_OnButton, so it can run while a page tween is still in

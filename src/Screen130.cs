@@ -104,7 +104,7 @@ private IEnumerator CoLeftButtonDown(){
 		pos.z -= 0.015f;
 		m_LeftButtonObj.transform.localPosition = pos;
 		yield return new WaitForSeconds(0.05f);
-		m_LeftButtonObj.transform.localPosition = posBak;
+		m_LeftButtonObj.transform.localPosition += posBak - pos;
 	}
 
 /// <summary>
@@ -133,7 +133,7 @@ private IEnumerator CoRightButtonDown(){
 		pos.z -= 0.015f;
 		m_RightButtonObj.transform.localPosition = pos;
 		yield return new WaitForSeconds(0.05f);
-		m_RightButtonObj.transform.localPosition = posBak;
+		m_RightButtonObj.transform.localPosition += posBak - pos;
 	}
 
 public void OnUpButton(){
@@ -151,6 +151,6 @@ private IEnumerator CoUpButtonDown(){
 		pos.z -= 0.015f;
 		m_UpButtonObj.transform.localPosition = pos;
 		yield return new WaitForSeconds(0.05f);
-		m_UpButtonObj.transform.localPosition = posBak;
+		m_UpButtonObj.transform.localPosition += posBak - pos;
 	}
 }

@@ -96,14 +96,14 @@ public class Screen435 : ScreenController
     IEnumerator CoButtonDown(int _button) {
         Vector3     pos = m_ButtonObj[_button].transform.localPosition;
         Vector3     posBak = pos;
-        // Pushes the button down 0.015 for 0.05 seconds; the saved position is restored
-        // afterwards.
+        // Pushes the button down 0.015 for 0.05 seconds, then lifts it by the same, so a press
+        // that overlaps another still ends where it started.
         pos.y -= 0.015f;
         m_ButtonObj[_button].transform.localPosition = pos;
 
         yield return new WaitForSeconds(0.05f);
 
-        m_ButtonObj[_button].transform.localPosition = posBak;
+        m_ButtonObj[_button].transform.localPosition += posBak - pos;
     }
 
     int         CountUpProc(int _count) {

@@ -156,12 +156,13 @@ public class Screen591 : ScreenController
 		Vector3 posBak = pos;
 
 		pos.z += 0.015f;
-		// Pushes in by 0.015 for 0.05 s, then restores the saved position.
+		// Pushes in by 0.015 for 0.05 s, then moves back by the same, so overlapping presses
+		// still end where they started.
 		m_ButtonObj[_button].transform.localPosition = pos;	//押し込む
 
 		yield return new WaitForSeconds(0.05f);
 
-		m_ButtonObj[_button].transform.localPosition = posBak;	//戻す
+		m_ButtonObj[_button].transform.localPosition += posBak - pos;	//戻す
 	}
 
 	//数を＋１して４を超えたら０へ戻る

@@ -93,9 +93,10 @@ public class ScreenController : MonoBehaviour {
 
 	void OnDestroy() {
 		// The sequence is killed only while it is still running, so the callback cannot fire
-		// MoveEndProc on a destroyed screen.
+		// MoveEndProc on a destroyed screen; the move lock it would have cleared is cleared here.
 		if( m_OnMove ) {
 			TweenExtensions.Kill( m_MySequence );
+			ApplicationController.onMoveLock = false;
 		}
 	}
 
@@ -112,7 +113,8 @@ public class ScreenController : MonoBehaviour {
 
 	void MoveCameraProc(ScreenCameraInfo _info) {
 		
-		// Blocks item handlers during the move; the lock is cleared only when the move completes.
+		// Blocks item handlers during the move; the lock is cleared when the move completes or the
+		// screen is left first.
 		ApplicationController.onMoveLock = true;
 
 		// Buttons reappear after a fixed 0.8 s, separate from the move time, so a longer move

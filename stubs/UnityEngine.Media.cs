@@ -82,6 +82,7 @@ namespace UnityEngine
 		public bool isDone { get { return true; } }
 		public string error { get { return "no network"; } }
 		public Texture2D textureNonReadable { get { return null; } }
+		public void Dispose() { }
 	}
 }
 

@@ -187,6 +187,14 @@ public class ViewTests
 		Assert.False(ApplicationController.onMoveLock);
 		Assert.True(RightShown());
 		Assert.Contains("camera: (0.00, 1.40, 0.00) rotation (0.00, 165.00, 0.00) fov 90", World.Do("state"));
+
+		// A longer move shows the buttons at 0.8 s; leaving then still frees the lock.
+		View(105).m_MoveCameraTime = 1.5f;
+		World.Do("RightButton OnRightButton");
+		World.Do("wait 0.9");
+		World.Do("BackButton OnBackButton");
+		World.Do("wait 0.05");
+		Assert.False(ApplicationController.onMoveLock);
 	}
 
 	[Fact]
