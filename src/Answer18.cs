@@ -10,7 +10,7 @@ public class Answer18 : AnswerBase {
 
 	//退避処理
 	protected override void BackUpGameObjectState() {
-		GameObject grpSeizaban = GameObject.FindWithTag("GrpSeizaban").gameObject;
+		GameObject grpSeizaban = GameObject.FindWithTag("GrpSeizaban");
 		m_DialObj[ 0 ] = grpSeizaban.transform.Find( "seizaban_disk1" ).gameObject;
 		m_DialObj[ 1 ] = grpSeizaban.transform.Find( "seizaban_disk2" ).gameObject;
 		m_DialObj[ 2 ] = grpSeizaban.transform.Find( "set_item_seizaban_parts" ).gameObject;

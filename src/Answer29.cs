@@ -13,7 +13,7 @@ public class Answer29 : AnswerBase {
 		// The door is opened before the panels are found so the walkthrough shows them behind it.
 		GameObject.FindWithTag("GrpTana9masu").SendMessage( "OpenTobira3ForHint" );
 
-		GameObject grpTana9masu = GameObject.FindWithTag("GrpTana9masu").gameObject;
+		GameObject grpTana9masu = GameObject.FindWithTag("GrpTana9masu");
 		m_DialObj[ 0 ] = grpTana9masu.transform.Find( "shikake_hako2_panel1" ).gameObject;
 		m_DialObj[ 1 ] = grpTana9masu.transform.Find( "shikake_hako2_panel2" ).gameObject;
 		m_DialObj[ 2 ] = grpTana9masu.transform.Find( "shikake_hako2_panel3" ).gameObject;

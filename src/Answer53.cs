@@ -31,13 +31,13 @@ public class Answer53 : AnswerBase
     protected override void BackUpGameObjectState()
     {
         //棚心
-        m_GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu").gameObject;
+        m_GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
 
         //部屋コントローラ
-        m_RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
+        m_RoomControllerObj = GameObject.FindWithTag("RoomController");
 
         //アイテムコントローラ
-        m_ItemControllerObj = GameObject.FindWithTag("ItemController").gameObject;
+        m_ItemControllerObj = GameObject.FindWithTag("ItemController");
 
         //絵馬黒
         m_OmenKiroObj = m_RoomControllerObj.transform.Find("Room/omen_kiro").gameObject;

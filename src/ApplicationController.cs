@@ -251,7 +251,7 @@ public class ApplicationController : MonoBehaviour
 			// m_PrevTime starts at 0.
 			if (time >= 0.5f)
 			{
-				m_DebugFPSText.text = ((float)m_FrameCount / time).ToString("f2");
+				m_DebugFPSText.text = (m_FrameCount / time).ToString("f2");
 				m_FrameCount = 0;
 				m_PrevTime = Time.realtimeSinceStartup;
 			}

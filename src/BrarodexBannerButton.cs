@@ -47,9 +47,6 @@ public class BrarodexBannerButton : MonoBehaviour
             //エラーチェック
             if (string.IsNullOrEmpty(www.error))
             {
-                // RawImageを取得
-                var rawImage = GetComponent<RawImage>();
-
                 // 取得したtextureを表示する
                 rawImage.texture = www.textureNonReadable;
                 // Resizes the RawImage to the downloaded texture's pixel size, so the banner's

@@ -17,8 +17,7 @@ public class BrarodexButton : MonoBehaviour
         }
         m_OnButton = true;
 
-        GameObject mixerObj = GameObject.FindWithTag("AudioMixerController");
-        mixerObj.SendMessage("PlayTapSound");
+        GameObject.FindWithTag("AudioMixerController").SendMessage("PlayTapSound");
 
         GameObject imageObj = gameObject.transform.Find("Image").gameObject;
         // The URL opens only after the 0.2 second punch, so the tap feedback plays first.

@@ -39,8 +39,7 @@ public class ClearButtonObj : MonoBehaviour
         }
         m_OnButton = true;
 
-        GameObject mixerObj = GameObject.FindWithTag("AudioMixerController");
-        mixerObj.SendMessage("PlaySystemButtonTapSound");
+        GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
 
         m_TitleImageObj.transform.DOPunchScale(new Vector3(0.5f, 0.5f, 0.5f), 0.2f, 1, 0).OnComplete(() => {
             // Debug builds go straight to the title without showing an ad.
@@ -75,8 +74,7 @@ public class ClearButtonObj : MonoBehaviour
         // tapped again.
         m_OnButton = true;
 
-        GameObject mixerObj = GameObject.FindWithTag("AudioMixerController");
-        mixerObj.SendMessage("PlaySystemButtonTapSound");
+        GameObject.FindWithTag("AudioMixerController").SendMessage("PlaySystemButtonTapSound");
 
         m_ReviewImageObj.transform.DOPunchScale(new Vector3(0.5f, 0.5f, 0.5f), 0.2f, 1, 0).OnComplete(() => {
             Application.OpenURL("https://play.google.com/store/apps/details?id=APP_PACKAGE_ID");

@@ -18,8 +18,7 @@ public class GameplayController : MonoBehaviour
     private void GameStart()
     {
         // 壁のオブジェクトを初期化する
-        GameObject panelWallObj = GameObject.FindWithTag("PanelWall");
-        panelWallObj.SendMessage("GameStartInitProc");
+        GameObject.FindWithTag("PanelWall").SendMessage("GameStartInitProc");
 
         //アイテム初期化
         for (int i = 0; i < ApplicationController.itemInfo.Length; i++)
@@ -35,8 +34,7 @@ public class GameplayController : MonoBehaviour
         ApplicationController.SaveItemInfoProc();
 
         //ゾーンBGオブジェクト消す
-        GameObject itemControllerObj = GameObject.FindWithTag("ItemController");
-        itemControllerObj.SendMessage("ClearFrameImage");
+        GameObject.FindWithTag("ItemController").SendMessage("ClearFrameImage");
 
         PlayMusic();
     }

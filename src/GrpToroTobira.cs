@@ -113,7 +113,7 @@ public class GrpToroTobira : MonoBehaviour {
 			return;
 		}
 		Transform prefab = PoolManager.Pools ["Effect"].prefabs ["Toro_Candle_Flame"];
-        Transform instance = PoolManager.Pools["Effect"].Spawn(prefab, new Vector3(-11.6199f, 1.1956f, 4.8617f), Quaternion.identity);
+        PoolManager.Pools["Effect"].Spawn(prefab, new Vector3(-11.6199f, 1.1956f, 4.8617f), Quaternion.identity);
 	}
 
 	void DispToroCandle2(){
@@ -121,7 +121,7 @@ public class GrpToroTobira : MonoBehaviour {
 			return;
 		}
 		Transform prefab = PoolManager.Pools ["Effect"].prefabs ["Toro_Candle_Flame"];
-        Transform instance = PoolManager.Pools["Effect"].Spawn(prefab, new Vector3(-17.5655f, 1.1672f, -3.429f), Quaternion.identity);
+        PoolManager.Pools["Effect"].Spawn(prefab, new Vector3(-17.5655f, 1.1672f, -3.429f), Quaternion.identity);
 	}
 
 	void DispToroCandle3(){
@@ -129,7 +129,7 @@ public class GrpToroTobira : MonoBehaviour {
 			return;
 		}
 		Transform prefab = PoolManager.Pools ["Effect"].prefabs ["Toro_Candle_Flame"];
-        Transform instance = PoolManager.Pools["Effect"].Spawn(prefab, new Vector3(-20.3949f, 1.1962f, 1.99f), Quaternion.identity);
+        PoolManager.Pools["Effect"].Spawn(prefab, new Vector3(-20.3949f, 1.1962f, 1.99f), Quaternion.identity);
 	}
 
 	/// <summary>

@@ -19,7 +19,7 @@ public class Hint53 : HintBase
 	protected override void BackUpGameObjectState()
 	{
 		// GrpTana9masu
-		m_GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu").gameObject;
+		m_GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
 		// Shuts the five shelf doors before any page is shown. RestoreGameObject reopens them to
 		// their saved state when the hint closes.
 		m_GrpTana9masuObj.SendMessage("CloseTobira1ForHint");
@@ -29,7 +29,7 @@ public class Hint53 : HintBase
 		m_GrpTana9masuObj.SendMessage("CloseTobira8ForHint");		
 		
 		// RoomController
-		m_RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
+		m_RoomControllerObj = GameObject.FindWithTag("RoomController");
 		// omen_kiro
 		m_OmenKiroObj = m_RoomControllerObj.transform.Find("Room/omen_kiro").gameObject;
 		// The local transforms are saved before SetOmenKiro and SetOmenSiro move them, so the

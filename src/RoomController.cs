@@ -287,7 +287,7 @@ public class RoomController : MonoBehaviour {
 		PoolManager.Pools["Effect"].Spawn(effect2, new Vector3(-2.9076f,0.8394f,2.7965f), Quaternion.identity); 
 
 		// 仕掛け前後の座標変更
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE8] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE8] == Const.EventInfo.OFF){
 			// The room key sits on its shelf until SHIKAKE8 is ON, then it rests at the dropped
 			// height.
 			m_HeyaKeyObj.transform.localPosition = m_HeyaKeyPosBK;
@@ -315,7 +315,7 @@ public class RoomController : MonoBehaviour {
 		// 鶴が絵の硝子の施錠を解除する箱の蓋
 		m_OugiHakoFutaObj.SendMessage ("SetInitProc");
 		// 仕掛け前後の座標変更
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE21] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE21] == Const.EventInfo.OFF){
 			// 閉じている
 			m_OugiHakoFutaObj.SendMessage("CloseStateHikidashi");
 		}else{
@@ -333,7 +333,7 @@ public class RoomController : MonoBehaviour {
 		SetInitCrankHandle();
 
 		// 家の扉
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE32] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE32] == Const.EventInfo.OFF){
 			// 閉じている状態
 			m_IeDoorObj.SetActive(false);
 			// With the house door closed the baked corridor wall is shown and the open-wall piece
@@ -360,8 +360,8 @@ public class RoomController : MonoBehaviour {
 		DeleteKagoHotaru(); // 一度消す
 		// The gold fireflies over the basket key appear only after SHIKAKE32 is ON and before
 		// SHIKAKE37 is ON.
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE32] == Const.EventInfo.ON){
-			if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE37] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE32] == Const.EventInfo.ON){
+			if(ApplicationController.eventInfo[Const.Event.SHIKAKE37] == Const.EventInfo.OFF){
 				DispKagoHotaru(); // 再表示
 			}
 		}
@@ -389,13 +389,13 @@ public class RoomController : MonoBehaviour {
 		m_AburaageRObj.SetActive (false);
 
 		// 石の巻物
-		m_StoneMakimonoObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE50] == Const.EventInfo.OFF );
+		m_StoneMakimonoObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE50] == Const.EventInfo.OFF );
 		// _Progress 1 is the unburnt look; a burn that was cut off part way would otherwise stay
 		// part drawn.
 		m_StoneMakimonoRenderer.material.SetFloat("_Progress", 1);
 
 		// 石の鍵
-		m_StoneKeyObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE51] == Const.EventInfo.OFF );
+		m_StoneKeyObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE51] == Const.EventInfo.OFF );
 		m_StoneKeyRenderer.material.SetFloat("_Progress", 1);
 
 		// ボート
@@ -415,7 +415,7 @@ public class RoomController : MonoBehaviour {
 		m_SuimonGateRObj.SendMessage ("SetInitProc");
 
 		// 雨の演出
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE8] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE8] == Const.EventInfo.OFF){
 			Transform effect1 = PoolManager.Pools["Effect"].prefabs["EFF_RainStorm"];
 			PoolManager.Pools["Effect"].Spawn(effect1, new Vector3(0.0f,6.0f,10.0f), Quaternion.Euler(new Vector3(90.0f,0.0f,0.0f))); 
 
@@ -446,39 +446,39 @@ public class RoomController : MonoBehaviour {
 		SetOmenSiro();
 
 		// 設置板切れ
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE54] == Const.EventInfo.ON && ApplicationController.eventInfo[(int)Const.Event.SHIKAKE55] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE54] == Const.EventInfo.ON && ApplicationController.eventInfo[Const.Event.SHIKAKE55] == Const.EventInfo.OFF){
 			m_SetItemItakireObj.SetActive (true);
 		}else{
 			m_SetItemItakireObj.SetActive (false);
 		}
 		// 設置釘
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE55] == Const.EventInfo.ON && ApplicationController.eventInfo[(int)Const.Event.SHIKAKE56] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE55] == Const.EventInfo.ON && ApplicationController.eventInfo[Const.Event.SHIKAKE56] == Const.EventInfo.OFF){
 			m_SetItemKugiObj.SetActive (true);
 		}else{
 			m_SetItemKugiObj.SetActive (false);
 		}
 
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE38] == Const.EventInfo.ON){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE38] == Const.EventInfo.ON){
 			DispHotaruAreaEffect ();
 		}
 
 		// 鳥居
-		m_ToriiObj.SetActive (ApplicationController.eventInfo[(int)Const.Event.SHIKAKE44] == Const.EventInfo.ON);
+		m_ToriiObj.SetActive (ApplicationController.eventInfo[Const.Event.SHIKAKE44] == Const.EventInfo.ON);
 		// 石段
-		m_IshidanObj.SetActive (ApplicationController.eventInfo[(int)Const.Event.SHIKAKE44] == Const.EventInfo.ON);
+		m_IshidanObj.SetActive (ApplicationController.eventInfo[Const.Event.SHIKAKE44] == Const.EventInfo.ON);
 		// 木の石段スペースブロック
-		m_TreeIshidanBlockObj.SetActive (ApplicationController.eventInfo[(int)Const.Event.SHIKAKE44] == Const.EventInfo.OFF);
+		m_TreeIshidanBlockObj.SetActive (ApplicationController.eventInfo[Const.Event.SHIKAKE44] == Const.EventInfo.OFF);
 	}
 
 
 	// 船の表示設定
 	void SetBoat(){
 		// 船の表示
-		m_BoatObj.SetActive ( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE56] == Const.EventInfo.ON );
+		m_BoatObj.SetActive ( ApplicationController.eventInfo[Const.Event.SHIKAKE56] == Const.EventInfo.ON );
 		// 船の沈みかけ
-		m_BoatShizumikakeObj.SetActive ( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE56] == Const.EventInfo.OFF );
+		m_BoatShizumikakeObj.SetActive ( ApplicationController.eventInfo[Const.Event.SHIKAKE56] == Const.EventInfo.OFF );
 		// 船の水
-		m_BoatMizuObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE56] == Const.EventInfo.OFF );
+		m_BoatMizuObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE56] == Const.EventInfo.OFF );
 		// 座標初期化
 		m_BoatObj.transform.localPosition = m_BoatPosBK;
 		// 回転初期化
@@ -496,14 +496,14 @@ public class RoomController : MonoBehaviour {
 
 	// 納屋の奥の壁
 	void SetNayaOkuWall(){
-		m_NayaOkuWallObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE25] == Const.EventInfo.OFF );
-		m_NayaOkuWallBreakObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE25] == Const.EventInfo.ON );
-		m_NayaItakireObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE25] == Const.EventInfo.ON );
+		m_NayaOkuWallObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE25] == Const.EventInfo.OFF );
+		m_NayaOkuWallBreakObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE25] == Const.EventInfo.ON );
+		m_NayaItakireObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE25] == Const.EventInfo.ON );
 		// The board item is only shown or hidden while it has not been taken; once held, the
 		// object is left as it is.
-		if(ApplicationController.itemInfo[(int)Const.Item.ITA] == Const.ItemInfo.NO_ITEM){
+		if(ApplicationController.itemInfo[Const.Item.ITA] == Const.ItemInfo.NO_ITEM){
 			// 板切れを持っていない
-			m_GetItemItakireObj.SetActive( ApplicationController.eventInfo[(int)Const.Event.SHIKAKE25] == Const.EventInfo.ON );
+			m_GetItemItakireObj.SetActive( ApplicationController.eventInfo[Const.Event.SHIKAKE25] == Const.EventInfo.ON );
 		}
 	}
 
@@ -717,7 +717,7 @@ public class RoomController : MonoBehaviour {
 	// 籠の鍵の篝火
 	void DispKagoHotaru(){
 		// This is checked again here, so a call after SHIKAKE37 is ON spawns nothing.
-		if(ApplicationController.eventInfo[(int)Const.Event.SHIKAKE37] == Const.EventInfo.OFF){
+		if(ApplicationController.eventInfo[Const.Event.SHIKAKE37] == Const.EventInfo.OFF){
 			// 篝火に点火
 			Transform effect5 = PoolManager.Pools["Effect"].prefabs["Firefly_Box_Idle_5_Gold"]; 
 			PoolManager.Pools["Effect"].Spawn(effect5, new Vector3(-9.467f,0.86f,-3.71f), Quaternion.identity); // キーの真上にゴールドな篝火

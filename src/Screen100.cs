@@ -7,7 +7,7 @@ public class Screen100 : MonoBehaviour {
 /// never stays open.
 /// </summary>
 void Start(){
-		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu").gameObject;
+		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
 		GrpTana9masuObj.SendMessage("CloseHiraki1");
 		GrpTana9masuObj.SendMessage("CloseHiraki3");
 		GrpTana9masuObj.SendMessage("CloseHiraki5");

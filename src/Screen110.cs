@@ -6,7 +6,7 @@ public class Screen110 : MonoBehaviour {
 	private int[] m_AngoTBL = new int[5];
 
 void Awake(){
-		m_GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu").gameObject;
+		m_GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
 	}
 
 /// <summary>
@@ -15,8 +15,7 @@ void Awake(){
 void Start(){
 		if((ApplicationController.eventInfo[Const.Event.SHIKAKE52] == Const.EventInfo.ON)
 			&& (ApplicationController.eventInfo[Const.Event.SHIKAKE53] == Const.EventInfo.OFF)){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("DispLockImage", true);
+			GameObject.FindWithTag("UIController").SendMessage("DispLockImage", true);
 		}
 		ClearAngo();
 	}
@@ -33,8 +32,7 @@ private void ClearAngo(){
 /// </summary>
 public void OnButtonHiraki1(){
 		if(GrpTana9masu.onHiraki1Open){
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-			GrpPanelWallObj.SendMessage("OnScreenButton", 111);
+			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 111);
 			return;
 		}
 		SetAngo(1);
@@ -57,11 +55,9 @@ private void SetAngo(int _angoNo){
 public void OnButtonHiraki3(){
 		if(GrpTana9masu.onHiraki3Open){
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE29] == Const.EventInfo.OFF){
-				GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-				GrpPanelWallObj.SendMessage("OnScreenButton", 115);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 115);
 			}else{
-				GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-				GrpPanelWallObj.SendMessage("OnScreenButton", 116);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 116);
 			}
 			return;
 		}
@@ -75,8 +71,7 @@ public void OnButtonHiraki3(){
 /// </summary>
 public void OnButtonHiraki5(){
 		if(GrpTana9masu.onHiraki5Open){
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-			GrpPanelWallObj.SendMessage("OnScreenButton", 121);
+			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 121);
 			return;
 		}
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE53] == Const.EventInfo.OFF){
@@ -101,12 +96,10 @@ private void CheckAngo(){
 			&&(m_AngoTBL[2]==7)
 			&&(m_AngoTBL[3]==3)
 			&&(m_AngoTBL[4]==8)){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("UnlockLockImage");
+			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			// Saving SHIKAKE53 before opening makes later taps on drawer 5 skip the check.
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE53);
-			GameObject ItemControllerObj = GameObject.FindWithTag("ItemController").gameObject;
-			ItemControllerObj.SendMessage("DeleteItem", Const.Item.MAKIMONO_OPEN);
+			GameObject.FindWithTag("ItemController").SendMessage("DeleteItem", Const.Item.MAKIMONO_OPEN);
 			m_GrpTana9masuObj.SendMessage("OpenHiraki5");
 		}else{
 			MistakeAngo();
@@ -117,10 +110,9 @@ private void CheckAngo(){
 /// A wrong order clears the table and closes drawers 1, 3, 6, 7 and 8 so the player starts over.
 /// </summary>
 private void MistakeAngo(){
-		GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-		GrpAudioMixerController.SendMessage("PlayLockKeySound");
+		GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 		ClearAngo();
-		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu").gameObject;
+		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
 		GrpTana9masuObj.SendMessage("CloseHiraki1");
 		GrpTana9masuObj.SendMessage("CloseHiraki3");
 		GrpTana9masuObj.SendMessage("CloseHiraki6");
@@ -131,11 +123,9 @@ private void MistakeAngo(){
 public void OnButtonHiraki6(){
 		if(GrpTana9masu.onHiraki6Open){
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE4] == Const.EventInfo.OFF){
-				GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-				GrpPanelWallObj.SendMessage("OnScreenButton", 125);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 125);
 			}else{
-				GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-				GrpPanelWallObj.SendMessage("OnScreenButton", 126);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 126);
 			}
 			return;
 		}
@@ -146,11 +136,9 @@ public void OnButtonHiraki6(){
 public void OnButtonHiraki7(){
 		if(GrpTana9masu.onHiraki7Open){
 			if(ApplicationController.eventInfo[Const.Event.SHIKAKE6] == Const.EventInfo.OFF){
-				GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-				GrpPanelWallObj.SendMessage("OnScreenButton", 130);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 130);
 			}else{
-				GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-				GrpPanelWallObj.SendMessage("OnScreenButton", 131);
+				GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 131);
 			}
 			return;
 		}
@@ -160,8 +148,7 @@ public void OnButtonHiraki7(){
 
 public void OnButtonHiraki8(){
 		if(GrpTana9masu.onHiraki8Open){
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-			GrpPanelWallObj.SendMessage("OnScreenButton", 135);
+			GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 135);
 			return;
 		}
 		SetAngo(8);

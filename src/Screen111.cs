@@ -15,8 +15,7 @@ public class Screen111 : MonoBehaviour {
 			return;
 		}
 		m_OnButton = true;
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
-		RoomControllerObj.SendMessage("AnimOmenSiro");
+		GameObject.FindWithTag("RoomController").SendMessage("AnimOmenSiro");
 	}
 
 /// <summary>
@@ -24,7 +23,6 @@ public class Screen111 : MonoBehaviour {
 /// animation finished.
 /// </summary>
 void OnDestroy(){
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
-		RoomControllerObj.SendMessage("SetOmenSiro");
+		GameObject.FindWithTag("RoomController").SendMessage("SetOmenSiro");
 	}
 }

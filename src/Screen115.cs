@@ -26,15 +26,13 @@ protected override void Start(){
 
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-		GrpUIControllerObj.SendMessage("DispLockImage", true);
+		GameObject.FindWithTag("UIController").SendMessage("DispLockImage", true);
 		m_GrpButtonObj.SetActive(true);
 	}
 	
 public void OnOKButton(){
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE28] == Const.EventInfo.OFF){
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 			return;
 		}
 		// States 1, 3, 2, 0 mean 90, 270, 180 and 0 degrees.
@@ -42,25 +40,21 @@ public void OnOKButton(){
 			&&(ApplicationController.shikake29Pass[1]==3)
 			&&(ApplicationController.shikake29Pass[2]==2)
 			&&(ApplicationController.shikake29Pass[3]==0)){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("UnlockLockImage");
+			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			m_GrpButtonObj.SetActive(false);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE29);
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-			GrpPanelWallObj.SendMessage("UnDispMoveButton");
+			GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");
 			// The move button is hidden first so the player cannot leave during the one second
 			// wait.
 			StartCoroutine( MoveScreen() );
 		}else{
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 		}
 	}
 
 private IEnumerator MoveScreen(){
 		yield return new WaitForSeconds(1.0f);
-		GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-		GrpPanelWallObj.SendMessage("OnScreenButton", 116);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 116);
 	}
 
 public void OnButton1(){
@@ -72,8 +66,7 @@ public void OnButton1(){
 /// 0.
 /// </summary>
 private void ButtonProc(int _buttonNo){
-		GameObject GrpAudioMixerControllerObj = GameObject.FindWithTag("AudioMixerController").gameObject;
-		GrpAudioMixerControllerObj.SendMessage("PlayButtonTapSound");
+		GameObject.FindWithTag("AudioMixerController").SendMessage("PlayButtonTapSound");
 		ApplicationController.shikake29Pass[_buttonNo]++;
 		if(ApplicationController.shikake29Pass[_buttonNo] > (m_KaitenKakudo.Length-1)){
 			ApplicationController.shikake29Pass[_buttonNo] = 0;

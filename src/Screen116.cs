@@ -7,7 +7,6 @@ public class Screen116 : ScreenController {
 /// </summary>
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
-		GrpTana9masuObj.SendMessage("OpenShikakeHako2Futa");
+		GameObject.FindWithTag("GrpTana9masu").SendMessage("OpenShikakeHako2Futa");
 	}
 }

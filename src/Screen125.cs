@@ -19,8 +19,7 @@ protected override void Start(){
 
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-		GrpUIControllerObj.SendMessage("DispLockImage", true);
+		GameObject.FindWithTag("UIController").SendMessage("DispLockImage", true);
 		m_ShikakeSujiObj.SetActive(true);
 		m_GrpButtonObj.SetActive(true);
 	}
@@ -33,31 +32,26 @@ public void OnOKButton(){
 			return;
 		}
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE3] == Const.EventInfo.OFF){
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 			return;
 		}
 		// Compares the shown text, which always mirrors shikake4Pass, against 4, 3, 2.
 		if((m_Text[0].text == "4")
 			&&(m_Text[1].text == "3")
 			&&(m_Text[2].text == "2")){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("UnlockLockImage");
+			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			m_GrpButtonObj.SetActive(false);
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-			GrpPanelWallObj.SendMessage("UnDispMoveButton");
+			GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE4);
 			StartCoroutine( MoveScreen() );
 		}else{
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 		}
 	}
 
 private IEnumerator MoveScreen(){
 		yield return new WaitForSeconds(1.0f);
-		GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-		GrpPanelWallObj.SendMessage("OnScreenButton", 126);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 126);
 	}
 
 

@@ -8,7 +8,6 @@ public class Screen126 : ScreenController {
 /// </summary>
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
-		GrpTana9masuObj.SendMessage("OpenShikakeHako4Futa");
+		GameObject.FindWithTag("GrpTana9masu").SendMessage("OpenShikakeHako4Futa");
 	}
 }

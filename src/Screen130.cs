@@ -35,8 +35,7 @@ private void ClearAngo(){
 
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-		GrpUIControllerObj.SendMessage("DispLockImage", true);
+		GameObject.FindWithTag("UIController").SendMessage("DispLockImage", true);
 		m_GrpButtonObj.SetActive(true);
 	}
 
@@ -48,8 +47,7 @@ public void OnOKButton(){
 			return;
 		}
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE5] == Const.EventInfo.OFF){
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 			ClearAngo();
 			return;
 		}
@@ -61,24 +59,20 @@ public void OnOKButton(){
 			&&(m_AngoTBL[3]==1)
 			&&(m_AngoTBL[4]==1)
 			&&(m_AngoTBL[5]==2)){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("UnlockLockImage");
+			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			m_GrpButtonObj.SetActive(false);
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-			GrpPanelWallObj.SendMessage("UnDispMoveButton");
+			GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE6);
 			StartCoroutine( MoveScreen() );
 		}else{
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 			ClearAngo();
 		}
 	}
 
 private IEnumerator MoveScreen(){
 		yield return new WaitForSeconds(1.0f);
-		GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-		GrpPanelWallObj.SendMessage("OnScreenButton", 131);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 131);
 	}
 
 
@@ -92,8 +86,7 @@ public void OnLeftButton(){
 	}
 
 private void PlayShikakeButtonSound(){
-		GameObject GrpAudioMixerObj = GameObject.FindWithTag("AudioMixerController").gameObject;
-		GrpAudioMixerObj.SendMessage("PlayButtonTapSound");
+		GameObject.FindWithTag("AudioMixerController").SendMessage("PlayButtonTapSound");
 	}
 /// <summary>
 /// Pushes the button back 0.015 along z for 0.05 seconds as a press effect.

@@ -7,7 +7,6 @@ public class Screen131 : ScreenController {
 /// </summary>
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpTana9masuObj = GameObject.FindWithTag("GrpTana9masu");
-		GrpTana9masuObj.SendMessage("OpenShikakeHako5Futa");
+		GameObject.FindWithTag("GrpTana9masu").SendMessage("OpenShikakeHako5Futa");
 	}
 }

@@ -15,15 +15,13 @@ public class Screen135 : MonoBehaviour {
 			return;
 		}
 		m_OnButton = true;
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
-		RoomControllerObj.SendMessage("AnimOmenKiro");
+		GameObject.FindWithTag("RoomController").SendMessage("AnimOmenKiro");
 	}
 	
 /// <summary>
 /// Leaving the view sets the mask to its final state whatever the animation reached.
 /// </summary>
 void OnDestroy(){
-		GameObject RoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
-		RoomControllerObj.SendMessage("SetOmenKiro");
+		GameObject.FindWithTag("RoomController").SendMessage("SetOmenKiro");
 	}
 }

@@ -23,8 +23,7 @@ public class Screen215 : ScreenController {
 
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-		GrpUIControllerObj.SendMessage("DispLockImage", true);
+		GameObject.FindWithTag("UIController").SendMessage("DispLockImage", true);
 		m_ShikakeMojiObj.SetActive(true);
 	}
 
@@ -36,8 +35,7 @@ public void OnOKButton(){
 		return;
 		}
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE20] == Const.EventInfo.OFF){
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 			return;
 		}
 		
@@ -46,26 +44,21 @@ public void OnOKButton(){
 			&&(m_Text[1].text=="I")
 			&&(m_Text[2].text=="N")
 			&&(m_Text[3].text=="O")){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("UnlockLockImage");
+			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE21);
-			GameObject ItemControllerObj = GameObject.FindWithTag("ItemController").gameObject;
 			// The item is used up only on a correct entry.
-			ItemControllerObj.SendMessage("DeleteItem", Const.Item.SIGAISEN_LIGHT);
-			GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
+			GameObject.FindWithTag("ItemController").SendMessage("DeleteItem", Const.Item.SIGAISEN_LIGHT);
 			// The move button is hidden so the player cannot leave during the one second wait.
-			GrpPanelWallObj.SendMessage("UnDispMoveButton");
+			GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");
 			StartCoroutine( MoveScreen() );
 		}else{
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 		}
 	}
 
 private IEnumerator MoveScreen(){
 		yield return new WaitForSeconds(1.0f);
-		GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-		GrpPanelWallObj.SendMessage("OnScreenButton", 216);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 216);
 	}
 
 public void OnUpButton1(){
@@ -87,8 +80,7 @@ private void DropUpText(int _textNo){
 	}
 
 private void PlayShikakeButtonSound(){
-		GameObject GrpAudioMixerObj = GameObject.FindWithTag("AudioMixerController").gameObject;
-		GrpAudioMixerObj.SendMessage("PlayButtonTapSound");
+		GameObject.FindWithTag("AudioMixerController").SendMessage("PlayButtonTapSound");
 	}
 
 public void OnUpButton2(){

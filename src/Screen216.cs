@@ -8,15 +8,13 @@ public class Screen216 : ScreenController {
 /// </summary>
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpRoomControllerObj = GameObject.FindWithTag("RoomController").gameObject;
-		GrpRoomControllerObj.SendMessage("OpenOugiHakoFuta");
+		GameObject.FindWithTag("RoomController").SendMessage("OpenOugiHakoFuta");
 		
 		StartCoroutine( MoveScreen() );
 	}
 
 private IEnumerator MoveScreen(){
 		yield return new WaitForSeconds(1.0f);
-		GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-		GrpPanelWallObj.SendMessage("OnScreenButton", 217);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 217);
 	}
 }

@@ -24,8 +24,7 @@ public void OpenShojiButton(){
 			return;
 		}
 		ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE7);
-		GameObject WasituShojiObj = GameObject.FindWithTag("GrpWasituShoji").gameObject;
-		WasituShojiObj.SendMessage("OpenShoji");
+		GameObject.FindWithTag("GrpWasituShoji").SendMessage("OpenShoji");
 		SetShojiObj();
 	}
 }

@@ -29,8 +29,7 @@ protected override void Start(){
 	
 protected override void MoveEndProc(){
 		base.MoveEndProc();
-		GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-		GrpUIControllerObj.SendMessage("DispLockImage", true);
+		GameObject.FindWithTag("UIController").SendMessage("DispLockImage", true);
 		m_GrpButtonObj.SetActive(true);
 	}
 	
@@ -54,29 +53,25 @@ private void Update(){
 	
 public void OnOKButton(){
 		if(ApplicationController.eventInfo[Const.Event.SHIKAKE1] == Const.EventInfo.OFF){
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 			return;
 		}
 		// Positions 7, 4, 11 are -210, -120 and -330 degrees.
 		if((ApplicationController.shikake3Pass[0]==7)
 			&&(ApplicationController.shikake3Pass[1]==4)
 			&&(ApplicationController.shikake3Pass[2]==11)){
-			GameObject GrpUIControllerObj = GameObject.FindWithTag("UIController").gameObject;
-			GrpUIControllerObj.SendMessage("UnlockLockImage");
+			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			m_GrpButtonObj.SetActive(false);
 			ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE3);
 			StartCoroutine( MoveScreen() );
 		}else{
-			GameObject GrpAudioMixerController = GameObject.FindWithTag("AudioMixerController").gameObject;
-			GrpAudioMixerController.SendMessage("PlayLockKeySound");
+			GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
 		}
 	}
 
 private IEnumerator MoveScreen(){
 		yield return new WaitForSeconds(1.0f);
-		GameObject GrpPanelWallObj = GameObject.FindWithTag("PanelWall").gameObject;
-		GrpPanelWallObj.SendMessage("OnScreenButton", 261);
+		GameObject.FindWithTag("PanelWall").SendMessage("OnScreenButton", 261);
 	}
 
 public void OnButton1(){
@@ -91,8 +86,7 @@ private void ButtonProc(int _buttonNo){
 			return;
 		}
 		
-		GameObject GrpAudioMixerObj = GameObject.FindWithTag("AudioMixerController").gameObject;
-		GrpAudioMixerObj.SendMessage("PlayButtonTapSound");
+		GameObject.FindWithTag("AudioMixerController").SendMessage("PlayButtonTapSound");
 		// Start angle is read before the step; position 11 wraps to 0, and LerpAngle turns it the
 		// short way.
 		m_StartKakudo = m_KaitenKakudo[ApplicationController.shikake3Pass[_buttonNo]];

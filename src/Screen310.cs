@@ -8,7 +8,7 @@ public class Screen310 : MonoBehaviour
     //カギを使用
     public void OnUseItemButton() {
         //鍵がないとき
-        if (ApplicationController.itemInfo[(int)Const.Item.HEYA_KEY] != Const.ItemInfo.SELECT_ITEM) {
+        if (ApplicationController.itemInfo[Const.Item.HEYA_KEY] != Const.ItemInfo.SELECT_ITEM) {
             // Without the key selected, only the locked sound plays and nothing changes.
             GameObject.FindWithTag("AudioMixerController").SendMessage("PlayLockKeySound");
             return;

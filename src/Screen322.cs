@@ -8,7 +8,7 @@ public class Screen322 : MonoBehaviour
     //キャンドル使用
     public void OnUseItemButton() {
         //キャンドルを持っていないとき
-        if (ApplicationController.itemInfo[(int)Const.Item.CANDLE3] != Const.ItemInfo.SELECT_ITEM) return;
+        if (ApplicationController.itemInfo[Const.Item.CANDLE3] != Const.ItemInfo.SELECT_ITEM) return;
 
         GameObject.FindWithTag("ItemController").SendMessage("DeleteItem", Const.Item.CANDLE3);
         ApplicationController.SaveEventInfoProc(Const.Event.SHIKAKE39);

@@ -18,7 +18,7 @@ public class Screen351 : MonoBehaviour
     void    Update() {
         // If the player deselects the UV light, the overlay is hidden so the clue does not stay
         // visible.
-        if (m_OnUVLight && ApplicationController.itemInfo[(int)Const.Item.SIGAISEN_LIGHT] != Const.ItemInfo.SELECT_ITEM) {
+        if (m_OnUVLight && ApplicationController.itemInfo[Const.Item.SIGAISEN_LIGHT] != Const.ItemInfo.SELECT_ITEM) {
             m_UVLightObj.SetActive(false);
             m_OnUVLight = false;
         }
@@ -27,7 +27,7 @@ public class Screen351 : MonoBehaviour
     //シガイセンライト使用
     public void OnUseItemButton() {
         //シガイセンライトを持っていないとき
-        if (ApplicationController.itemInfo[(int)Const.Item.SIGAISEN_LIGHT] != Const.ItemInfo.SELECT_ITEM) return;
+        if (ApplicationController.itemInfo[Const.Item.SIGAISEN_LIGHT] != Const.ItemInfo.SELECT_ITEM) return;
 
         //すでに使用中
         if (m_OnUVLight) return;

@@ -9,7 +9,7 @@ public class Screen420 : MonoBehaviour
     //バール使用
     public void OnUseItemButton() {
         //バールを持っていないとき
-        if (ApplicationController.itemInfo[(int)Const.Item.BARL] != Const.ItemInfo.SELECT_ITEM) return;
+        if (ApplicationController.itemInfo[Const.Item.BARL] != Const.ItemInfo.SELECT_ITEM) return;
 
         // Move buttons are hidden first so the player cannot leave before the move.
         GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");

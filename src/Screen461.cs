@@ -18,7 +18,7 @@ public class Screen461 : ScreenController
 	{
 		// Cached once here because the dial buttons send to it on every tap; a missing tag throws
 		// before base.Start runs.
-		m_GrpSeizabanObj = GameObject.FindWithTag("GrpSeizaban").gameObject;
+		m_GrpSeizabanObj = GameObject.FindWithTag("GrpSeizaban");
 		// Hidden until the move finishes so taps cannot reach the dials mid-move.
 		m_ButtonObj.SetActive(false);
 

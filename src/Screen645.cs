@@ -52,8 +52,8 @@ public class Screen645 : MonoBehaviour {
 		} ) );
 
 		moveSequence.Join( DOTween.To( 
-			() => { return Camera.main.GetComponent<Camera>().fieldOfView; },
-			n => { Camera.main.GetComponent<Camera>().fieldOfView = n; },
+			() => { return Camera.main.fieldOfView; },
+			n => { Camera.main.fieldOfView = n; },
 			cameraFOV,
 			1.0f
 		));

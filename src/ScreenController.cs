@@ -145,8 +145,8 @@ public class ScreenController : MonoBehaviour {
 		m_MySequence.Join( Camera.main.gameObject.transform.DOLocalRotate( _info.cameraRotate, m_MoveCameraTime ) );
 
 		m_MySequence.Join( DOTween.To( 
-			() => { return Camera.main.GetComponent<Camera>().fieldOfView; },
-			n => { Camera.main.GetComponent<Camera>().fieldOfView = n; },
+			() => { return Camera.main.fieldOfView; },
+			n => { Camera.main.fieldOfView = n; },
 			cameraFOV,
 			m_MoveCameraTime
 		));
@@ -165,10 +165,10 @@ public class ScreenController : MonoBehaviour {
 		// The rotation is stored as Euler angles and is converted here to match the tweened path.
 		Camera.main.transform.localRotation = Quaternion.Euler( _info.cameraRotate );
 		if( ApplicationController.onAspect919 ) {
-			Camera.main.GetComponent<Camera>().fieldOfView = _info.camera919FOV;
+			Camera.main.fieldOfView = _info.camera919FOV;
 		}
 		else {
-			Camera.main.GetComponent<Camera>().fieldOfView = _info.cameraFOV;
+			Camera.main.fieldOfView = _info.cameraFOV;
 		}
 	}
 

@@ -18,8 +18,7 @@ public class ShareButton : MonoBehaviour {
 
 		// A missing resource or a non-texture asset gives null, which is then passed on as the
 		// share image.
-		Texture2D tex = Resources.Load("Share/shareImage") as Texture2D;
-		m_ShareImage = tex;
+		m_ShareImage = Resources.Load("Share/shareImage") as Texture2D;
 	}
 
 	public void OnShareButton() {

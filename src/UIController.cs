@@ -346,7 +346,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispMenuBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_MenuBoardPrefab);
+		GameObject boardObj = Instantiate(m_MenuBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -354,7 +354,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispHowToPlayBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_HowToPlayBoardPrefab);
+		GameObject boardObj = Instantiate(m_HowToPlayBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -362,7 +362,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispLanguageBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_LanguageBoardPrefab);
+		GameObject boardObj = Instantiate(m_LanguageBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -370,7 +370,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispSoundBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_SoundBoardPrefab);
+		GameObject boardObj = Instantiate(m_SoundBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -390,7 +390,7 @@ public class UIController : MonoBehaviour
 			Destroy(delObj);
 		}
 
-		GameObject boardObj = (GameObject)Instantiate(m_ZoomItemBoardPrefab);
+		GameObject boardObj = Instantiate(m_ZoomItemBoardPrefab);
 		boardObj.transform.SetParent(itemCanvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 
@@ -406,7 +406,7 @@ public class UIController : MonoBehaviour
 		{
 			Destroy(delObj);
 		}
-		GameObject boardObj = (GameObject)Instantiate(m_ZoomMemoBoardPrefab);
+		GameObject boardObj = Instantiate(m_ZoomMemoBoardPrefab);
 		boardObj.transform.SetParent(itemCanvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -414,7 +414,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispZoomBookBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_ZoomBookBoardPrefab);
+		GameObject boardObj = Instantiate(m_ZoomBookBoardPrefab);
 		boardObj.transform.SetParent(itemCanvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -422,7 +422,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispWatchAdsBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_WatchAdsBoardPrefab);
+		GameObject boardObj = Instantiate(m_WatchAdsBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -430,7 +430,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispWatchAdsAnswerBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_WatchAdsAnswerBoardPrefab);
+		GameObject boardObj = Instantiate(m_WatchAdsAnswerBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -438,7 +438,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispNewGameKakuninBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_NewGameKakuninBoardPrefab);
+		GameObject boardObj = Instantiate(m_NewGameKakuninBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -453,7 +453,7 @@ public class UIController : MonoBehaviour
 			return;
 		}
 
-		GameObject hintBoardObj = (GameObject)Instantiate(m_HintBoardPrefab);
+		GameObject hintBoardObj = Instantiate(m_HintBoardPrefab);
 		hintBoardObj.transform.SetParent(canvasParent, false);
 		hintBoardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -468,7 +468,7 @@ public class UIController : MonoBehaviour
 			return;
 		}
 
-		GameObject boardObj = (GameObject)Instantiate(m_AnswerBoardPrefab);
+		GameObject boardObj = Instantiate(m_AnswerBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 
@@ -483,7 +483,7 @@ public class UIController : MonoBehaviour
 	//===============================================
 	void DispErrorAdsBoard()
 	{
-		GameObject boardObj = (GameObject)Instantiate(m_ErrorAdsBoardPrefab);
+		GameObject boardObj = Instantiate(m_ErrorAdsBoardPrefab);
 		boardObj.transform.SetParent(canvasParent, false);
 		boardObj.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
 	}
@@ -525,7 +525,7 @@ public class UIController : MonoBehaviour
 		m_TitleUIObj.transform.Find("TitleMenuButtonObj").gameObject.SetActive(true);
 		m_TitleUIObj.transform.Find("MyAdsBannerButton").gameObject.SetActive(true);
 		m_TitleUIObj.transform.Find("BrarodexBannerButton").gameObject.SetActive(true);
-		GameObject.FindWithTag("ApplicationController").gameObject.SendMessage("SetActiveDebugObj", true);
+		GameObject.FindWithTag("ApplicationController").SendMessage("SetActiveDebugObj", true);
     }
 
 	//===============================================
@@ -545,6 +545,6 @@ public class UIController : MonoBehaviour
     { 
         yield return new WaitForSeconds(5.0f);
 		
-		GameObject.FindWithTag("ApplicationController").gameObject.SendMessage("SetActiveDebugObj", true);
+		GameObject.FindWithTag("ApplicationController").SendMessage("SetActiveDebugObj", true);
     }
 }
