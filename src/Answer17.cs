@@ -22,8 +22,8 @@ public class Answer17 : AnswerBase {
 	//ページ別のヒント設定
 	protected override void SetObjectState() {
 		// m_PageNo is zero-based, so case 4 is the fourth page.
-		int chNo = m_PageNo + 1;
-		switch( chNo ){
+		int pageNo = m_PageNo + 1;
+		switch( pageNo ){
 		case 4:
 			// Solved angles about Z: 180, 0 and 270 degrees for the three disks.
 			m_DialObj[ 0 ].transform.localRotation = Quaternion.Euler( new Vector3( 0f, 0f, 180f ) );

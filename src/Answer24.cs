@@ -13,8 +13,8 @@ public class Answer24 : AnswerBase {
 	//ページ別のヒント設定
 	protected override void SetObjectState() {
 		// Only page 5 (zero-based m_PageNo 4) shows the scratched card.
-		int chNo = m_PageNo + 1;
-		switch( chNo )
+		int pageNo = m_PageNo + 1;
+		switch( pageNo )
 		{
 		case 5:
 			//スクラッチしたスクラッチカード

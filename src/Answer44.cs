@@ -15,10 +15,10 @@ public class Answer44 : AnswerBase {
 
 	//ページ別のヒント設定
 	protected override void SetObjectState() {
-		int chNo = m_PageNo + 1;
+		int pageNo = m_PageNo + 1;
 		// Group index 0 is the first lantern group; pages 5 and 6 pass it.
-		int colNo = 0;
-		switch( chNo )
+		int groupNo = 0;
+		switch( pageNo )
 		{
 		case 1: //図柄を表示
 			m_BoenkyoCircleImageObj.SetActive(true);
@@ -38,11 +38,11 @@ public class Answer44 : AnswerBase {
 			
 		case 5: //行灯の色を塗って、どこの行灯かヒント１を見せる
 			//グループ１表示
-			GameObject.FindWithTag("GrpToroTobira").SendMessage( "SetToroColorShiroForHint", colNo );
+			GameObject.FindWithTag("GrpToroTobira").SendMessage( "SetToroColorShiroForHint", groupNo );
 			break;
 		case 6:
 			//グループ１青
-			GameObject.FindWithTag("GrpToroTobira").SendMessage( "SetToroColorBlue", colNo );
+			GameObject.FindWithTag("GrpToroTobira").SendMessage( "SetToroColorBlue", groupNo );
 			break;
 		case 7:
 			//グループ２表示

@@ -10,8 +10,8 @@ public class Answer49 : AnswerBase {
 
 	//ページ別のヒント設定
 	protected override void SetObjectState() {
-		int chNo = m_PageNo + 1;
-		switch( chNo )
+		int pageNo = m_PageNo + 1;
+		switch( pageNo )
 		{
 		case 1:
 			//ItemBG表示処理

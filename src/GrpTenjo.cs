@@ -65,11 +65,11 @@ public class GrpTenjo : MonoBehaviour {
 		// then finishes its own remaining drop in the second step.
 		Vector3 hasigo1firstPos = m_Hasigo1PosBK;
 		hasigo1firstPos.y = hasigo1firstPos.y - (m_Hasigo2PosBK.y - m_Hasigo2OrositaPos.y);
-		Sequence sec = DOTween.Sequence ();
+		Sequence seq = DOTween.Sequence ();
         GameObject.FindWithTag("AudioMixerController").SendMessage("PlayHashigoSound");
-        sec.Append (m_Hasigo1Obj.transform.DOLocalMove (hasigo1firstPos, 1f).OnComplete (() => { GameObject.FindWithTag("AudioMixerController").SendMessage("PlayHashigoSound"); }));
-		sec.Join (m_Hasigo2Obj.transform.DOLocalMove (m_Hasigo2OrositaPos, 1f));
-		sec.Append (m_Hasigo1Obj.transform.DOLocalMove (m_Hasigo1OrositaPos, 1f).OnComplete (() => {
+        seq.Append (m_Hasigo1Obj.transform.DOLocalMove (hasigo1firstPos, 1f).OnComplete (() => { GameObject.FindWithTag("AudioMixerController").SendMessage("PlayHashigoSound"); }));
+		seq.Join (m_Hasigo2Obj.transform.DOLocalMove (m_Hasigo2OrositaPos, 1f));
+		seq.Append (m_Hasigo1Obj.transform.DOLocalMove (m_Hasigo1OrositaPos, 1f).OnComplete (() => {
 			// Sent only once the whole ladder is down, after two seconds of movement.
 			GameObject.FindWithTag ("PanelWall").SendMessage ("OnScreenButton", 430);
 		}));

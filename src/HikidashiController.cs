@@ -82,8 +82,8 @@ public class HikidashiController : MonoBehaviour {
 
 		SoundProc ();
 
-		Sequence sec = DOTween.Sequence ();
-		sec.Append (transform.DOLocalMove (m_OpenPos, m_OpenTime));
+		Sequence seq = DOTween.Sequence ();
+		seq.Append (transform.DOLocalMove (m_OpenPos, m_OpenTime));
 	}
 
 	/// <summary>
@@ -103,8 +103,8 @@ public class HikidashiController : MonoBehaviour {
 
 		SoundProc ();
 
-		Sequence sec = DOTween.Sequence ();
-		sec.Append (transform.DOLocalMove (m_PosBK, m_CloseTime));
+		Sequence seq = DOTween.Sequence ();
+		seq.Append (transform.DOLocalMove (m_PosBK, m_CloseTime));
 	}
 
 	void OpenStateHikidashi(){

@@ -9,9 +9,9 @@ public class HintRightButton : MonoBehaviour {
 	/// Restarts the arrow from -10 each time the object is shown, looping to 10 every 0.5 s.
 	/// </summary>
 	void OnEnable() {
-		GameObject thisObj = this.gameObject.transform.Find("RightImageObj/Image").gameObject;
-		thisObj.transform.localPosition = new Vector3(-10f, 0f, 0f);
-		tween = thisObj.transform.DOLocalMoveX(10f, 0.5f).SetLoops(-1);
+		GameObject imageObj = this.gameObject.transform.Find("RightImageObj/Image").gameObject;
+		imageObj.transform.localPosition = new Vector3(-10f, 0f, 0f);
+		tween = imageObj.transform.DOLocalMoveX(10f, 0.5f).SetLoops(-1);
 	}
 
 	/// <summary>

@@ -14,8 +14,8 @@ public class HowToPlayButton : MonoBehaviour {
 		}
 		m_OnButton = true;
 		GameObject.FindWithTag ("AudioMixerController").SendMessage ("PlayTapSound");
-		GameObject buttonObj = this.gameObject.transform.Find("Image").gameObject;
-		buttonObj.transform.DOPunchScale (new Vector3 (0.5f, 0.5f, 0.5f), 0.2f, 1, 0f).OnComplete (() => {
+		GameObject imageObj = this.gameObject.transform.Find("Image").gameObject;
+		imageObj.transform.DOPunchScale (new Vector3 (0.5f, 0.5f, 0.5f), 0.2f, 1, 0f).OnComplete (() => {
 			GameObject.FindWithTag ("UIController").SendMessage ("DispHowToPlayBoard");
 			m_OnButton = false;
 			return;

@@ -69,12 +69,12 @@ private void ButtonProc(int _buttonNo){
 /// <summary>
 /// Digits run 0 to 9 and wrap; for example 9 becomes 0.
 /// </summary>
-private int CountUpButtonNo(int _buttonNo){
-		_buttonNo++;
-		if(_buttonNo > 9){
-			_buttonNo = 0;
+private int CountUpButtonNo(int _digit){
+		_digit++;
+		if(_digit > 9){
+			_digit = 0;
 		}
-		return _buttonNo;
+		return _digit;
 	}
 
 public void OnButton2(){

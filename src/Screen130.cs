@@ -52,13 +52,12 @@ public void OnOKButton(){
 			return;
 		}
 		
-		// 1, 3, 2, 1, 1, 2 is left, up, right, left, left, right.
-		if((m_AngoTBL[0]==1)
-			&&(m_AngoTBL[1]==3)
-			&&(m_AngoTBL[2]==2)
-			&&(m_AngoTBL[3]==1)
-			&&(m_AngoTBL[4]==1)
-			&&(m_AngoTBL[5]==2)){
+		if((m_AngoTBL[0]==CONST_LEFT)
+			&&(m_AngoTBL[1]==CONST_UP)
+			&&(m_AngoTBL[2]==CONST_RIGHT)
+			&&(m_AngoTBL[3]==CONST_LEFT)
+			&&(m_AngoTBL[4]==CONST_LEFT)
+			&&(m_AngoTBL[5]==CONST_RIGHT)){
 			GameObject.FindWithTag("UIController").SendMessage("UnlockLockImage");
 			m_GrpButtonObj.SetActive(false);
 			GameObject.FindWithTag("PanelWall").SendMessage("UnDispMoveButton");

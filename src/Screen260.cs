@@ -41,8 +41,8 @@ private void Update(){
 			// 経過時間に応じてタイマーを増やす
 			m_Timer += Time.deltaTime * 8.0f;
 			// 回転を開始
-			float KakudoY = Mathf.LerpAngle(m_StartKakudo, m_EndKakudo, m_Timer);
-			m_DialObj[m_KaitenIdx].transform.localEulerAngles = new Vector3(0, 0 ,KakudoY);
+			float KakudoZ = Mathf.LerpAngle(m_StartKakudo, m_EndKakudo, m_Timer);
+			m_DialObj[m_KaitenIdx].transform.localEulerAngles = new Vector3(0, 0 ,KakudoZ);
 			// The move lock set at the start of a turn is released only here.
 			if(m_Timer > 1.0f){
 				m_OnKaiten = false;

@@ -7,8 +7,8 @@ using System.Collections;
 /// </summary>
 public class Screen273 : MonoBehaviour 
 {
-    ParticleSystem.EmissionModule	emObj;
-    ParticleSystem.EmissionModule	emKoObj;
+    ParticleSystem.EmissionModule	m_RainEmission;
+    ParticleSystem.EmissionModule	m_SplashEmission;
 
     bool    m_OnStopRain = false;               //雨停止中？
     float   m_Timer;                            //タイマー
@@ -22,8 +22,8 @@ public class Screen273 : MonoBehaviour
         for (int i = 0; i < gos.Length; i++) {
             // Only the first object tagged EFFRainStorm is used; the loop breaks after one pass,
             // so with no such object both modules stay unset.
-            emObj = gos[i].GetComponent<ParticleSystem>().emission;
-            emKoObj = gos[i].transform.Find("CFXM4 Drop Splash").GetComponent<ParticleSystem>().emission;
+            m_RainEmission = gos[i].GetComponent<ParticleSystem>().emission;
+            m_SplashEmission = gos[i].transform.Find("CFXM4 Drop Splash").GetComponent<ParticleSystem>().emission;
             break;
         }
         // Setting the flag here starts the fade on the first Update after Start.
@@ -44,8 +44,8 @@ public class Screen273 : MonoBehaviour
                 m_SplashValue -= 100;
                 if (m_SplashValue < 0) m_SplashValue = 0;
 
-                emObj.rateOverTime = new ParticleSystem.MinMaxCurve(m_RainValue);
-                emKoObj.rateOverTime = new ParticleSystem.MinMaxCurve(m_SplashValue);
+                m_RainEmission.rateOverTime = new ParticleSystem.MinMaxCurve(m_RainValue);
+                m_SplashEmission.rateOverTime = new ParticleSystem.MinMaxCurve(m_SplashValue);
 
                 m_Timer = 0;
 
@@ -53,7 +53,7 @@ public class Screen273 : MonoBehaviour
                 // coroutine from starting more than once.
                 if (m_RainValue <= 0) {
                     m_OnStopRain = false;
-                    emObj.rateOverTime = new ParticleSystem.MinMaxCurve(0);
+                    m_RainEmission.rateOverTime = new ParticleSystem.MinMaxCurve(0);
                     StartCoroutine(DelayDropKey());
                 }
             }

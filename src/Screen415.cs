@@ -80,10 +80,10 @@ public class Screen415 : ScreenController
         m_Text[_buttonNo].text = ApplicationController.shikake24Pass[_buttonNo].ToString(); 
     }
 
-    int         CountUpButtonNo(int _buttonNo) {
-        _buttonNo++;
-        if (_buttonNo > 9) _buttonNo = 0;
-        return _buttonNo;
+    int         CountUpButtonNo(int _digit) {
+        _digit++;
+        if (_digit > 9) _digit = 0;
+        return _digit;
     }
     
     //ボタンイベント（上２）

@@ -9,9 +9,9 @@ public class Screen637 : ScreenController {
 	protected override void MoveEndProc() {
 		base.MoveEndProc();
 
-		RoomController script = GameObject.FindWithTag( "RoomController" ).GetComponent<RoomController>();
+		RoomController room = GameObject.FindWithTag( "RoomController" ).GetComponent<RoomController>();
 
-		script.BurnStoneKey( new RoomController.onBurnStoneKeyComplete( BurnStoneKeyCallback ) );
+		room.BurnStoneKey( new RoomController.onBurnStoneKeyComplete( BurnStoneKeyCallback ) );
 	}
 
 	void BurnStoneKeyCallback() {

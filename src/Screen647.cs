@@ -9,9 +9,9 @@ public class Screen647 : ScreenController {
 	protected override void MoveEndProc() {
 		base.MoveEndProc();
 
-		RoomController script = GameObject.FindWithTag( "RoomController" ).GetComponent<RoomController>();
+		RoomController room = GameObject.FindWithTag( "RoomController" ).GetComponent<RoomController>();
 
-		script.BurnStoneMakimono( new RoomController.onBurnStoneMakimonoComplete( BurnStoneMakimonoCallback ) );
+		room.BurnStoneMakimono( new RoomController.onBurnStoneMakimonoComplete( BurnStoneMakimonoCallback ) );
 	}
 
 	void BurnStoneMakimonoCallback() {

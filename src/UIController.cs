@@ -170,8 +170,8 @@ public class UIController : MonoBehaviour
 		var effectTitle = PathologicalGames.PoolManager.Pools["Effect"].prefabs["EFF_title_Firefly"];
 		PathologicalGames.PoolManager.Pools["Effect"].Spawn(effectTitle, new Vector3(0.0f, -1.0f, 14.1f), Quaternion.identity);
 
-		var effRain = PathologicalGames.PoolManager.Pools["Effect"].prefabs["Eff_ShootingStar"];
-		PathologicalGames.PoolManager.Pools["Effect"].Spawn(effRain, new Vector3(0.0f, -50.0f, 14.5f), Quaternion.identity);
+		var effShootingStar = PathologicalGames.PoolManager.Pools["Effect"].prefabs["Eff_ShootingStar"];
+		PathologicalGames.PoolManager.Pools["Effect"].Spawn(effShootingStar, new Vector3(0.0f, -50.0f, 14.5f), Quaternion.identity);
 	}
 
 	//===============================================
@@ -303,8 +303,8 @@ public class UIController : MonoBehaviour
 		}	
 
 		// エフェクト関連の処理
-		var effRain = PathologicalGames.PoolManager.Pools["Effect"].prefabs["Eff_ShootingStar"];
-		PathologicalGames.PoolManager.Pools["Effect"].Spawn(effRain, new Vector3(38.7f, 20.0f, 31.6f), Quaternion.Euler(new Vector3(-80.0f, 90.0f, 0.0f)));
+		var effShootingStar = PathologicalGames.PoolManager.Pools["Effect"].prefabs["Eff_ShootingStar"];
+		PathologicalGames.PoolManager.Pools["Effect"].Spawn(effShootingStar, new Vector3(38.7f, 20.0f, 31.6f), Quaternion.Euler(new Vector3(-80.0f, 90.0f, 0.0f)));
 	}
 
 	//===============================================
@@ -462,8 +462,8 @@ public class UIController : MonoBehaviour
 	void DispAnswerBoard()
 	{
 		// 2重表示防止
-		GameObject hintBoardObj = GameObject.FindWithTag("AnswerBoard");
-		if(hintBoardObj != null)
+		GameObject answerBoardObj = GameObject.FindWithTag("AnswerBoard");
+		if(answerBoardObj != null)
 		{
 			return;
 		}
