@@ -136,7 +136,7 @@ public static partial class Scenes
 			MakeParts(c.GetType(), c.transform);
 			FillFields(c, c.transform, "");
 			// A hint's or an answer's pages follow its screen numbers.
-			int[] screens = c is HintBase ? ((HintBase)c).m_ScreenNo : c is AnswerBase ? ((AnswerBase)c).m_ScreenNo : new int[0];
+			int[] screens = c is HintBase hint ? hint.m_ScreenNo : c is AnswerBase answer ? answer.m_ScreenNo : new int[0];
 			for (int i = 1; i <= screens.Length; i++) Make(c.transform, "Page" + i);
 		}
 	}

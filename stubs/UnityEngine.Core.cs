@@ -33,7 +33,7 @@ namespace UnityEngine
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return o != null; }
-		public override bool Equals(object o) { return o is Object && this == (Object)o; }
+		public override bool Equals(object o) { return o is Object other && this == other; }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 		public override string ToString() { return m_Name + " (" + GetType().Name + ")"; }
 
@@ -260,9 +260,9 @@ namespace UnityEngine
 			// Nothing resumes in the frame that it yielded in.
 			if (m_Frame == Time.frameCount) return true;
 			if (m_Wait is WaitForSeconds) return Time.time < m_ResumeAt;
-			if (m_Wait is AsyncOperation) return !((AsyncOperation)m_Wait).isDone;
-			if (m_Wait is Coroutine) return !((Coroutine)m_Wait).m_Done;
-			if (m_Wait is CustomYieldInstruction) return ((CustomYieldInstruction)m_Wait).keepWaiting;
+			if (m_Wait is AsyncOperation op) return !op.isDone;
+			if (m_Wait is Coroutine co) return !co.m_Done;
+			if (m_Wait is CustomYieldInstruction wait) return wait.keepWaiting;
 			return false;
 		}
 
@@ -280,10 +280,10 @@ namespace UnityEngine
 				if (m_Done) return;
 				if (!more) { m_Stack.Pop(); continue; }
 				object y = top.Current;
-				if (y is IEnumerator) { m_Stack.Push((IEnumerator)y); continue; }
+				if (y is IEnumerator nested) { m_Stack.Push(nested); continue; }
 				m_Wait = y;
 				m_Frame = Time.frameCount;
-				if (y is WaitForSeconds) m_ResumeAt = Time.time + ((WaitForSeconds)y).m_Seconds;
+				if (y is WaitForSeconds seconds) m_ResumeAt = Time.time + seconds.m_Seconds;
 				return;
 			}
 			Stop();
@@ -436,7 +436,7 @@ namespace UnityEngine
 		{
 			Behaviour b = c as Behaviour;
 			if (b == null) return;
-			if (b is MonoBehaviour) ((MonoBehaviour)b).StopAllCoroutines();
+			if (b is MonoBehaviour mb) mb.StopAllCoroutines();
 			if (b.m_OnEnableCalled) { b.m_OnEnableCalled = false; CallLifecycle(b, "OnDisable"); }
 		}
 
@@ -462,8 +462,8 @@ namespace UnityEngine
 				foreach (Object o in queue)
 				{
 					if (o.m_Destroyed) continue;
-					if (o is GameObject) DestroyTree((GameObject)o);
-					else if (o is Component) { DestroyComponent((Component)o); ((Component)o).gameObject.m_Components.Remove((Component)o); }
+					if (o is GameObject go) DestroyTree(go);
+					else if (o is Component c) { DestroyComponent(c); c.gameObject.m_Components.Remove(c); }
 					else o.m_Destroyed = true;
 				}
 			}
@@ -489,7 +489,7 @@ namespace UnityEngine
 
 		internal static Object Instantiate(Object original)
 		{
-			GameObject src = original is Component ? ((Component)original).gameObject : (GameObject)original;
+			GameObject src = original is Component oc ? oc.gameObject : (GameObject)original;
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = null;
 			Build(() =>
@@ -497,7 +497,7 @@ namespace UnityEngine
 				copy = CopyTree(src, map);
 				copy.name = src.name + "(Clone)";
 				foreach (var pair in map.ToArray())
-					if (pair.Key is Component) CopyFields((Component)pair.Key, (Component)pair.Value, map);
+					if (pair.Key is Component key) CopyFields(key, (Component)pair.Value, map);
 			});
 			return original is Component ? map[original] : copy;
 		}
@@ -514,7 +514,7 @@ namespace UnityEngine
 			t.m_LocalPosition = st.m_LocalPosition;
 			t.m_LocalRotation = st.m_LocalRotation;
 			t.m_LocalScale = st.m_LocalScale;
-			if (st is RectTransform) ((RectTransform)t).sizeDelta = ((RectTransform)st).sizeDelta;
+			if (st is RectTransform srt) ((RectTransform)t).sizeDelta = srt.sizeDelta;
 			map[st] = t;
 			foreach (Component c in src.m_Components)
 			{
@@ -622,7 +622,7 @@ namespace UnityEngine
 			MethodInfo m = FindMethod(b.GetType(), name, 0);
 			if (m == null || m.GetParameters().Length != 0) return;
 			object r = Call(b, m, null);
-			if (r is IEnumerator && b.gameObject.activeInHierarchy) ((MonoBehaviour)b).StartCoroutine((IEnumerator)r);
+			if (r is IEnumerator routine && b.gameObject.activeInHierarchy) ((MonoBehaviour)b).StartCoroutine(routine);
 		}
 
 		// Calls a script's method; an exception is logged, as the engine does, and the frame goes on.

@@ -112,7 +112,7 @@ public class ItemTests
 		Assert.Equal(Const.ItemInfo.GET_ITEM, Items[Const.Item.CANDLE3_FIRE]);
 		Assert.Equal("m_ItemSprite24", ic.m_ItemImage[2].sprite.name);
 
-		string[] keys = { "Item1", "Item2", "Item3", "Item4", "Item5", "Item6" };
+		string[] keys = { Const.PlayerPrefsKey.Item1, Const.PlayerPrefsKey.Item2, Const.PlayerPrefsKey.Item3, Const.PlayerPrefsKey.Item4, Const.PlayerPrefsKey.Item5, Const.PlayerPrefsKey.Item6 };
 		Assert.Equal(Slots, keys.Select(k => PlayerPrefs.GetInt(k)));
 		Assert.StartsWith("0000009000000109001000001", PlayerPrefs.GetString(Const.PlayerPrefsKey.ItemInfo));
 	}
@@ -149,7 +149,7 @@ public class ItemTests
 		Assert.Equal("m_ItemSprite23", ic.m_ItemImage[0].sprite.name);
 		Assert.True(ic.m_ZoomItemObj[Const.Item.SCRATCH_CARD_SCRATCHED].activeSelf);
 		Assert.False(ic.m_ZoomItemObj[Const.Item.SCRATCH_CARD].activeSelf);
-		Assert.Equal(PlayerPrefs.GetInt("Item1"), Const.Item.SCRATCH_CARD_SCRATCHED);
+		Assert.Equal(PlayerPrefs.GetInt(Const.PlayerPrefsKey.Item1), Const.Item.SCRATCH_CARD_SCRATCHED);
 		World.Do("ZoomItemBoard OnCloseButton");
 		World.Do("wait 0.5");
 
